@@ -7,12 +7,8 @@ using FirebirdSql.Data.FirebirdClient;
 using System.Security.Cryptography;
 using System.Drawing.Drawing2D;
 using Glass;
-using PureComponents.EntrySet;
 using System.ServiceProcess;
 using System.DirectoryServices;
-using CrystalDecisions;
-using CrystalDecisions.CrystalReports;
-using CrystalDecisions.Shared;
 
 namespace Medical
 {

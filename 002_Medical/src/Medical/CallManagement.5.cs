@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using System.Timers;
 using Glass;
 using System.Security.Cryptography;
-using PureComponents.EntrySet.Controls;
-using PureComponents.EntrySet;
 using FirebirdSql.Data.FirebirdClient;
 
 namespace Medical

@@ -2,9 +2,7 @@ using System;
 using System.Data;
 
 using System.Windows.Forms;
-using Microsoft.SqlServer.Management.Smo.Agent;
 using System.Drawing.Drawing2D;
-using CrystalDecisions.CrystalReports.Engine;
 using System.Web;
 
 namespace Medical

@@ -8,9 +8,6 @@ using System.Windows.Forms;
 using CrystalDecisions.Shared; 
 using Medical.UI.Reports; 
 using Medical.Utility; 
-using Medical.Progress; 
-using Medical.Entity; 
-using Medical.UI.Advance; 
 using CrystalDecisions.CrystalReports.Engine; 
  
  

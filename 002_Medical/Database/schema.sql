@@ -1,0 +1,2 @@
+-- The program's database in its plainest PostgreSQL form: the tables and columns its own SQL reads and writes,
+-- reached through the SQL Server stand-in (stubs/SqlServer). Loaded by ./run.sh into a new database.

@@ -1,0 +1,65 @@
+namespace Medical
+{
+    using System;
+    using System.Data;
+    using System.Data.SqlClient;
+    using System.Text.RegularExpressions;
+
+    /// <summary>The program's one way to the database: errors are logged and answered with null / false.</summary>
+    public class DBInterface
+    {
+        public DataSet retriveDatabase(string sql, string connectionString, string tableName)
+        {
+            try
+            {
+                using (SqlConnection connection = new SqlConnection(connectionString))
+                using (SqlDataAdapter adapter = new SqlDataAdapter(sql, connection))
+                {
+                    DataSet set = new DataSet();
+                    if (string.IsNullOrEmpty(tableName))
+                        adapter.Fill(set);
+                    else
+                        adapter.Fill(set, tableName);
+                    return set;
+                }
+            }
+            catch (Exception ex)
+            {
+                ErrorLogger.addNewLogEntry("DBInterface", "retriveDatabase", ex.GetType().Name, ex.Message + " SQL: " + sql);
+                return null;
+            }
+        }
+
+        public bool updateDatabase(string sql, string connectionString)
+        {
+            return Execute(sql, connectionString, null, "updateDatabase");
+        }
+
+        /// <summary>Runs a statement whose one @ parameter takes the blob.</summary>
+        public bool updateDatabaseSingleBlob(string sql, string connectionString, byte[] blob)
+        {
+            return Execute(sql, connectionString, blob, "updateDatabaseSingleBlob");
+        }
+
+        private bool Execute(string sql, string connectionString, byte[] blob, string method)
+        {
+            try
+            {
+                using (SqlConnection connection = new SqlConnection(connectionString))
+                using (SqlCommand command = new SqlCommand(sql, connection))
+                {
+                    if (blob != null)
+                        command.Parameters.Add(Regex.Match(sql, @"@\w+").Value, SqlDbType.VarBinary, -1).Value = blob;
+                    connection.Open();
+                    command.ExecuteNonQuery();
+                    return true;
+                }
+            }
+            catch (Exception ex)
+            {
+                ErrorLogger.addNewLogEntry("DBInterface", method, ex.GetType().Name, ex.Message + " SQL: " + sql);
+                return false;
+            }
+        }
+    }
+}
