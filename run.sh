@@ -35,15 +35,15 @@ with_screen() { if [ -n "${DISPLAY:-}" ]; then "$@"; else xvfb-run -a -s "-scree
 
 case "${1:-}" in
   test)
-    dotnet build Medical.slnx -nologo -v q
+    dotnet build Medical.slnx -nologo -v q ${BuildDir:+-p:BuildDir=$BuildDir}
     start_postgres
-    start_database medical_test 14331 fresh
+    start_database "${TEST_DB:-medical_test}" "${TEST_PORT:-14331}" fresh
     set +e
     with_screen mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
-      tests/Medical.Tests/bin/Debug/net48/Medical.Tests.dll -noshadow -xml test-results.xml
+      "${BuildDir:-tests}/Medical.Tests/bin/Debug/net48/Medical.Tests.dll" -noshadow -xml "${BuildDir:-.}/test-results.xml" "${@:2}"
     rc=$?
     set -e
-    python3 -c "import xml.etree.ElementTree as E; a=E.parse('test-results.xml').getroot().find('assembly'); print(f\"{int(a.get('passed'))} passed, {int(a.get('failed'))+int(a.get('errors'))} failed\")"
+    python3 -c "import xml.etree.ElementTree as E; a=E.parse('${BuildDir:-.}/test-results.xml').getroot().find('assembly'); print(f\"{int(a.get('passed'))} passed, {int(a.get('failed'))+int(a.get('errors'))} failed\")"
     exit $rc ;;
   start)
     dotnet build 002_Medical/Medical.csproj -nologo -v q

@@ -44,9 +44,8 @@ namespace Medical
         }
         
         /// <summary>
-        /// Nothing in this class enables guardianTimer, so this runs only if it is started
-        /// elsewhere. Any failure, including a null oUser from the parameterless constructor, is
-        /// swallowed and the check is retried on the next tick.
+        /// Started with the heartbeat. Any failure, including a null oUser from the parameterless
+        /// constructor, is swallowed and the check is retried on the next tick.
         /// </summary>
         private void guardianTimer_Tick(object sender, EventArgs e)
         {
@@ -84,6 +83,7 @@ namespace Medical
             deleteEntryFromDb(IPAddress);
             timer1.Enabled = true;
             timer1.Start();
+            guardianTimer.Start();
         }
         public void stop(string IPAddress)
         {

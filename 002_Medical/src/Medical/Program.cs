@@ -8,5 +8,13 @@ namespace Medical
         public static void Main()
         {
         }
+
+        // Interim until the data classes land: the full start is being written.
+        public static MainForm AfterLogin(Session session)
+        {
+            MainForm main = new MainForm(session);
+            main.Show();
+            return main;
+        }
     }
 }

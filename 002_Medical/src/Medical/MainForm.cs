@@ -1,0 +1,45 @@
+namespace Medical
+{
+    using System;
+    using System.Data.SqlClient;
+    using System.Windows.Forms;
+    using Database_Backup.Logic;
+
+    /// <summary>The main MDI window: its menu opens every form of the program.</summary>
+    public partial class MainForm : Form
+    {
+        private readonly Session session;
+
+        public MainForm(Session session)
+        {
+            this.session = session;
+            InitializeComponent();
+            Text = session.MsgTitle + " - " + session.CompanyName + " - " + session.LoginName;
+        }
+
+        private void menuAbout_Click(object sender, EventArgs e)
+        {
+            using (frmAboutEndoScope about = new frmAboutEndoScope())
+                about.ShowDialog(this);
+        }
+
+        private void menuRestore_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog dialog = new OpenFileDialog())
+                Restore.FileToRestore = dialog.ShowDialog(this) == DialogResult.OK ? dialog.FileName : "";
+            Restore.MessageboxTitle = session.MsgTitle;
+            Restore restore = new Restore();
+            if (!restore.Restore_File())
+                return;
+            SqlConnectionStringBuilder database = new SqlConnectionStringBuilder(session.connectionString);
+            bool restored = restore.RestoreDatabase(database.InitialCatalog, database.DataSource, Restore.FileToRestore);
+            MessageBox.Show(restored ? "The database was restored." : "The database could not be restored.", session.MsgTitle,
+                MessageBoxButtons.OK, restored ? MessageBoxIcon.Information : MessageBoxIcon.Error);
+        }
+
+        private void menuExit_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for the program's own report design DenialReport_Grouping (a report layout for the Crystal Reports renderer;
+// the design itself is not in the repository): the sections and named objects its callers look up.
+using CrystalDecisions.CrystalReports.Engine;
+
+namespace Medical.UI.Reports
+{
+    /// <summary>The grouped denial report, created by CachedDenialReport_Grouping.</summary>
+    public class DenialReport_Grouping : ReportClass
+    {
+        // Section1 to Section5 come from ReportClass; any object name looked up there is a text object.
+    }
+}

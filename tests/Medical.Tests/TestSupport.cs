@@ -1,0 +1,42 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Medical.Tests
+{
+    /// <summary>The test database behind the SQL Server stand-in that ./run.sh test starts (TEST_PORT, TEST_DB).</summary>
+    public static class TestDatabase
+    {
+        public static readonly string ConnectionString = "Data Source=127.0.0.1," + (Environment.GetEnvironmentVariable("TEST_PORT") ?? "14331")
+            + ";Initial Catalog=" + (Environment.GetEnvironmentVariable("TEST_DB") ?? "medical_test") + ";User ID=sa;Password=medical";
+    }
+
+    public static class TestSupport
+    {
+        /// <summary>The seeded account of schema.sql, whose group has every right.</summary>
+        public const string Login = "admin", Password = "admin";
+
+        public static Session NewSession()
+        {
+            return new Session { connectionString = TestDatabase.ConnectionString, MsgTitle = "Medical" };
+        }
+
+        /// <summary>The main window as the start opens it after a good login with the seeded account.</summary>
+        public static MainForm SignIn()
+        {
+            Session session = NewSession();
+            session.LoginName = Login;
+            return Program.AfterLogin(session);
+        }
+
+        public static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(target);
+        }
+
+        public static object Call(object target, string name, params object[] args)
+        {
+            return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Invoke(target, args);
+        }
+    }
+}
