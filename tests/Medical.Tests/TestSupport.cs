@@ -1,6 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+
+// The forms share one UI thread under Mono: tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Medical.Tests
 {
@@ -27,6 +32,26 @@ namespace Medical.Tests
             Session session = NewSession();
             session.LoginName = Login;
             return Program.AfterLogin(session);
+        }
+
+        /// <summary>Runs the action, answering each message box it shows; returns the boxes' texts.</summary>
+        public static List<string> AnswerMessageBoxes(Action action, DialogResult answer = DialogResult.OK)
+        {
+            List<string> texts = new List<string>();
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                    {
+                        texts.Add(Field<string>(box, "msgbox_text"));
+                        box.DialogResult = answer;
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return texts;
         }
 
         public static T Field<T>(object target, string name)

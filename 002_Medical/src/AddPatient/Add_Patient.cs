@@ -1,5 +1,149 @@
 namespace AddPatient{	
 	public partial class Add_Patient : System.Windows.Forms.Form{		
+		public Medical.Session session;
+		public string connectionString;
+		public long PATIENT_ID;
+		bool isEdit, ChangeInsurance;
+		long pAddressID, pInsuranceID;
+		string address, city, state, zipcode, pan, panIssueDate, panExpireDate, pInsurance, policyNo, groupNo, pInstuanceNo, ssn;
+		string[] pArr;
+		Medical.BL_PATIENT_MASTER BL_PATIENT_MASTER = new Medical.BL_PATIENT_MASTER();
+		Medical.BL_PATIENT_MASTER insertData = new Medical.BL_PATIENT_MASTER();
+		
+		public Add_Patient() {
+			InitializeComponent();
+		}
+		
+		private void Add_Patient_Load(object sender, System.EventArgs e) {
+			try {
+				txt_PatientState.Items.Add(b.l("LQAtAC0AUwBlAGwAZQBjAHQALQAtAC0A"));
+				txt_PatientState.Items.AddRange("AL AK AZ AR CA CO CT DE DC FL GA HI ID IL IN IA KS KY LA ME MD MA MI MN MS MO MT NE NV NH NJ NM NY NC ND OH OK OR PA RI SC SD TN TX UT VT VA WA WV WI WY".Split(' '));
+				txt_PatientState.SelectedIndex = 0;
+				RefreshInsuraceCompany();
+				cmbPriInsu.SelectedIndex = 0;
+				if(PATIENT_ID != 0) {
+					isEdit = true;
+					txtPatientCode.Text = PATIENT_ID.ToString();
+					LoadDataOfPatient();
+					BL_PATIENT_MASTER.ConnectionString = connectionString;
+					txtPatientBrowse.Text = BL_PATIENT_MASTER.FetchDataSet(b.l("UABBAFQASQBFAE4AVABfAEkARAA="), PATIENT_ID.ToString()).Tables[0].Rows[0][Medical.BL_ATTACHMENT_Constants.FILENAME].ToString();
+					pArr = txtPatientBrowse.Text.Split('.');
+				} else {
+					txtPatientCode.Text = Medical.GenerateID.GeneratePatientID();
+				}
+			} catch(System.Exception ex) {
+				Medical.ErrorLogger.addNewLogEntry(b.l("QQBkAGQAUABhAHQAaQBlAG4AdAA="), b.l("QQBkAGQAXwBQAGEAdABpAGUAbgB0AA=="), "Add_Patient_Load", ex.Message);
+			}
+		}
+		
+		private void btnSave_Click(object sender, System.EventArgs e) {
+			buSave_KeyPress(sender, new System.Windows.Forms.KeyPressEventArgs('\r'));
+		}
+		
+		private bool AddDataInDatabase() {
+			try {
+				if(CheckDuplicationofSSN()) return false;
+				if(isEdit != true) PATIENT_ID = System.Convert.ToInt64(txtPatientCode.Text.Trim());
+				insertData.ConnectionString = connectionString;
+				insertData.PATIENT_ID = PATIENT_ID;
+				insertData.PATIENT_ADDEDBY = session.userCode;
+				insertData.PATIENT_REGISTRATION_DATE = DTPRegDate.Value.ToString(b.l("TQBNAC8AZABkAC8AeQB5AHkAeQA="));
+				insertData.DOB = dtp_DOB.Value.ToString(b.l("TQBNAC8AZABkAC8AeQB5AHkAeQA="));
+				insertData.Name = Txt_FirstName.Text.Trim();
+				insertData.PHONE_NO = txt_LastName.Text.Trim();
+				insertData.Note = txt_MobileNo.Text.Trim();
+				insertData.NoteView = chkNoteView.Checked ? b.l("WQBlAHMA") : "";
+				insertData.SEX = cmb_Sex.Text.Trim();
+				insertData.SSC = txt_Ssn.Text.Replace("-", "").Trim();
+				insertData.PICKUP_NAME = txt_CompanyName.Text.Trim();
+				insertData.PICKUP_ADDRESS = txt_PickupAddress.Text.Trim();
+				insertData.PICKUP_CITY = txt_PickupCity.Text.Trim();
+				insertData.PICKUP_STATE = txtPickupState.Text.Trim();
+				insertData.PICKUP_ZIP = txt_PickPin.Text.Trim();
+				insertData.RACE = txtReceivedBy.Text.Trim();
+				insertData.PICKUP_DAY = txtPickupBy.Text.Trim();
+				insertData.PICKUP_TIME = txtPickupTime.Text.Trim();
+				insertData.RETURN_TIME = txtReturnTime.Text.Trim();
+				insertData.TOTAL_MILES = txtMedicare.Text.Trim();
+				insertData.MEDICARE_PHONE = txt_MediHealthName.Text.Trim();
+				insertData.MEDICATE_PHONE = textBox35.Text.Trim();
+				insertData.FACILITY_NAME = txtFacility_CompName.Text.Trim();
+				insertData.FACILITY_ADDRESS = txtFacility_CompAddress.Text.Trim();
+				insertData.FACILITY_CITY = txt_FacilityCompCity.Text.Trim();
+				insertData.FACILITY_STATE = txtFacility_CompState.Text.Trim();
+				insertData.FACILITY_ZIP = txtFacility_CompPin.Text.Trim();
+				insertData.FACILITY_PHONE = txtFacility_PhoneNo.Text.Trim();
+				insertData.PHYSICIAN_NAME = txtHospital_Name.Text.Trim();
+				insertData.PHYSICIAN_ADDRESS = textBox20.Text.Trim();
+				insertData.PHYSICIAN_CITY = textBox21.Text.Trim();
+				insertData.PHYSICIAN_PHONE = textBox22.Text.Trim();
+				insertData.NAME_RP1 = txtReferName1.Text.Trim();
+				insertData.RELATIONSHIP_RP1 = txtRelation1.Text.Trim();
+				insertData.PHONE_RP1 = txtPhone1.Text.Trim();
+				insertData.CELL_RP1 = textBox5.Text.Trim();
+				insertData.NAME_RP2 = textBox11.Text.Trim();
+				insertData.RELATIONSHIP_RP2 = textBox12.Text.Trim();
+				insertData.PHONE_RP2 = txtPhone2.Text.Trim();
+				insertData.CELL_RP2 = textBox17.Text.Trim();
+				insertData.NAME_RP3 = textBox23.Text.Trim();
+				insertData.RELATIONSHIP_RP3 = textBox24.Text.Trim();
+				insertData.PHONE_RP3 = txtAlt3_Phone.Text.Trim();
+				insertData.CELL_RP3 = textBox29.Text.Trim();
+				insertData.MEDICAL_HISTORY = "";
+				foreach(System.Windows.Forms.CheckBox chk in pnl_MedicalHistory.Controls) {
+					if(chk.Checked) insertData.MEDICAL_HISTORY += chk.Text + ",";
+				}
+				insertData.MEDI_NECESSITY_TRAN = txt_Height.Text.Trim();
+				Medical.BL_ADDRESS BL_Add = new Medical.BL_ADDRESS();
+				BL_Add.ConnectionString = connectionString;
+				insertData.ADDRESSID = pAddressID;
+				if(CheckAddressTextBox(ref BL_Add) && BL_Add.Add()) insertData.ADDRESSID = BL_Add.ADDRESSID;
+				Medical.BL_PATIENT_INSURANCEINFO BL_INS = new Medical.BL_PATIENT_INSURANCEINFO();
+				BL_INS.ConnectionString = connectionString;
+				if(CheckInsuranceTextBox(ref BL_INS)) BL_INS.Add();
+				if(CheckPatientDocSheet()) {
+					insertData.ATTACH_FOEFACESHEET = BL_PATIENT_MASTER.ATTACH_FOEFACESHEET;
+					insertData.FILENAME = BL_PATIENT_MASTER.FILENAME;
+					insertData.CREATION_DATE = BL_PATIENT_MASTER.CREATION_DATE;
+					insertData.CREATEDBY = BL_PATIENT_MASTER.CREATEDBY;
+				}
+				return true;
+			} catch(System.Exception ex) {
+				Medical.ErrorLogger.addNewLogEntry(b.l("QQBkAGQAUABhAHQAaQBlAG4AdAA="), b.l("QQBkAGQAXwBQAGEAdABpAGUAbgB0AA=="), "AddDataInDatabase", ex.Message);
+				return false;
+			}
+		}
+		
+		private void ClearControls() {
+			foreach(System.Windows.Forms.Control grp in Controls) {
+				foreach(System.Windows.Forms.Control c in grp.Controls) {
+					if(c is System.Windows.Forms.TextBoxBase) c.Text = "";
+				}
+			}
+			txtPatientBrowse.Text = "";
+			foreach(System.Windows.Forms.CheckBox chk in pnl_MedicalHistory.Controls) chk.Checked = false;
+			chkNoteView.Checked = false;
+			cmb_Sex.Text = "";
+			txt_PatientState.SelectedIndex = 0;
+			cmbPriInsu.SelectedIndex = 0;
+			DTPRegDate.Value = dtp_DOB.Value = System.DateTime.Now;
+		}
+		
+		private void RefreshInsuraceCompany() {
+			cmbPriInsu.Items.Clear();
+			cmbPriInsu.Items.Add(b.l("LQAtAC0AUwBlAGwAZQBjAHQALQAtAC0A"));
+			Medical.BL_INSURANCE_COMPANY BL_Comp = new Medical.BL_INSURANCE_COMPANY();
+			BL_Comp.ConnectionString = connectionString;
+			System.Data.DataSet ds = BL_Comp.FetchDataSet();
+			if(ds != null) {
+				foreach(System.Data.DataRow row in ds.Tables[0].Rows) cmbPriInsu.Items.Add(row[1].ToString());
+			}
+		}
+		
+		private byte[] GetBytesFromFile(string fullFilePath) {
+			return System.IO.File.ReadAllBytes(fullFilePath);
+		}
+		
 		void LoadDataOfPatient() {
 			try {
 				btnSave.Text = b.l("JgBVAHAAZABhAHQAZQA=");
@@ -38,7 +182,6 @@ namespace AddPatient{
 				ds1 = BL_INS.FetchDataSet(b.l("SQBOAFMAVQBSAEEATgBDAEUAXwBJAEQA"), pInsuranceID.ToString());
 				if(ds1.Tables[0] != null && ds1.Tables[0].Rows.Count > 0) {
 					pan = ds1.Tables[0].Rows[0][b.l("UABBAE4A")].ToString();
-					txtPan.Text = pan;
 					panIssueDate = ds1.Tables[0].Rows[0][b.l("UABBAE4AXwBJAFMAUwBVAEUAXwBEAEEAVABFAA==")].ToString();
 					if(panIssueDate != b.l("")) {
 						txtPanIssueDate.Text = panIssueDate;
@@ -57,6 +200,7 @@ namespace AddPatient{
 					} else {
 						pInsurance = b.l("LQAtAC0AUwBlAGwAZQBjAHQALQAtAC0A");
 					}
+					txtPan.Text = pan;
 					policyNo = ds1.Tables[0].Rows[0][b.l("UABPAEwASQBDAFkAXwBOAE8A")].ToString();
 					txt_PolicyNo.Text = policyNo;
 					groupNo = ds1.Tables[0].Rows[0][b.l("RwBSAE8AVQBQAF8ATgBPAA==")].ToString();
@@ -244,6 +388,7 @@ namespace AddPatient{
 								if(insertData.Add()) {
 									System.Windows.Forms.MessageBox.Show(b.l("SQBuAGYAbwByAG0AYQB0AGkAbwBuACAAbwBmACAAUABhAHQAaQBlAG4AdAAgAGkAcwAgAGEAZABkAGUAZAAgAHMAdQBjAGMAZQBzAHMAZgB1AGwAbAB5AC4A"), session.MsgTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 									ClearControls();
+									Close();
 								} else {
 									System.Windows.Forms.MessageBox.Show(b.l("SQBuAGYAbwByAG0AYQB0AGkAbwBuACAAbwBmACAAUABhAHQAaQBlAG4AdAAgAGkAcwAgAGYAYQBpAGwAZQBkACAAdABvACAAYQBkAGQALgA="), session.MsgTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 								}
@@ -258,13 +403,13 @@ namespace AddPatient{
 								if(insertData.Update(b.l("UABBAFQASQBFAE4AVABfAEkARAA="), PATIENT_ID.ToString())) {
 									System.Windows.Forms.MessageBox.Show(b.l("SQBuAGYAbwByAG0AYQB0AGkAbwBuACAAbwBmACAAUABhAHQAaQBlAG4AdAAgAGkAcwAgAHUAcABkAGEAdABlAGQAIABzAHUAYwBjAGUAcwBzAGYAdQBsAGwAeQAuAA=="), session.MsgTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 									ClearControls();
+									Close();
 								} else {
 									System.Windows.Forms.MessageBox.Show(b.l("SQBuAGYAbwByAG0AYQB0AGkAbwBuACAAbwBmACAAUABhAHQAaQBlAG4AdAAgAGkAcwAgAGYAYQBpAGwAZQBkACAAdABvACAAdQBwAGQAYQB0AGUALgA="), session.MsgTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 								} 
 							} 
 						} 
 					}
-					Close();
 				} catch(System.Exception GenExc){
 					Medical.ErrorLogger.addNewLogEntry(b.l("QQBkAGQAUABhAHQAaQBlAG4AdAA="), b.l("QQBkAGQAXwBQAGEAdABpAGUAbgB0AA=="), b.l("YgB0AG4AUwBhAHYAZQBfAEMAbABpAGMAawA="), GenExc.Message);	
 				}
@@ -296,15 +441,15 @@ namespace AddPatient{
 						} 
 					}
 				} else if(isEdit == true && btnSave.Text == b.l("JgBVAHAAZABhAHQAZQA=")) { 
+					arrSSN = (txt_Ssn.Text).Split('-');
+					str=arrSSN[0]+arrSSN[1]+arrSSN[2];
 					if(str != ssn) {
-						arrSSN = (txt_Ssn.Text).Split('-');
-						str=arrSSN[0]+arrSSN[1]+arrSSN[2];
 						ds = insertData.CheckDuplicationOfSSN(b.l("UwBTAEMA"),str);
 						if(ds != null) {
 							if(ds.Tables[0] != null) {
 								if(ds.Tables[0].Rows.Count >0) {
 									int sr = System.Convert.ToInt32(ds.Tables[0].Rows[0][0].ToString());
-									if(sr>1) {
+									if(sr>0) {
 										System.Windows.Forms.MessageBox.Show(b.l("UABsAGUAYQBzAGUAIABlAG4AdABlAHIAIABwAHIAbwBwAGUAcgAgAFMAUwBOAC4AVABoAGkAcwAgAFMAUwBOACAAaQBzACAAYQBsAHIAZQBhAGQAeQAgAG8AZgAgAGEAbgBvAHQAaABlAHIAIABQAGUAcgBzAG8AbgAuAA=="), session.MsgTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 										txt_Ssn.Text="";
 										txt_Ssn.Focus();

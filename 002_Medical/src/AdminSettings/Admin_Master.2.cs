@@ -25,7 +25,7 @@ namespace AdminSettings
                     signFile = oEnrolment.filePath;
                     if (File.Exists(signFile))
                     {
-                        Sign_Img.Image = new Bitmap(signFile);
+                        oKSp9Rrsey.Image = new Bitmap(signFile);
                     }
                 }
             }
@@ -41,14 +41,14 @@ namespace AdminSettings
             {
                 if (MessageBox.Show(b.l("QQByAGUAIAB5AG8AdQAgAHMAdQByAGUALAAgAHkAbwB1ACAAdwBhAG4AdAAgAHQAbwAgAGMAbABlAGEAcgAgAHMAaQBnAG4AYQB0AHUAcgBlAD8A"), session.MsgTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    if (dgv_Employees.SelectedRows.Count > 0)
+                    if (bm.SelectedRows.Count > 0)
                     {
-                        if (cb_log_name.Text.Trim() != "")
+                        if (KoWpAuZmuh.Text.Trim() != "")
                         {
                             BL_EMPLOYEE_SIGN Bl = new BL_EMPLOYEE_SIGN();
                             Bl.ConnectionString = session.connectionString;
-                            Bl.Remove(Emp_Sign_Constants.LOGIN_NAME, cb_log_name.Text.Trim());
-                            Sign_Img.Image = null;
+                            Bl.Remove(Emp_Sign_Constants.LOGIN_NAME, KoWpAuZmuh.Text.Trim());
+                            oKSp9Rrsey.Image = null;
                         }
                     }
                 }
@@ -153,7 +153,7 @@ namespace AdminSettings
                                 LoadUnitDetails();
                                 isLoading = false;
                                 ClearUnitDetailControls();
-                                tabSearchValue.Focus();
+                                cbo_Name.Focus();
                             }
                         }
                         else
@@ -161,12 +161,12 @@ namespace AdminSettings
                             if (fsMAINTENANCE_UnitDetail.Update(b.l("UgBFAFAAQQBJAFIAXwBJAEQA"), m_id))
                             {
                                 MessageBox.Show(b.l("SQBuAGYAbwByAG0AYQB0AGkAbwBuACAAdQBwAGQAYQB0AGUAZAAgAHMAdQBjAGMAZQBzAHMAZgB1AGwAbAB5AC4A"), session.MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                clsService.UpdateEditModeZero(session.connectionString, b.l("VQBOAEkAVABfAFIARQBQAEEASQBSAA=="), b.l("UgBFAFAAQQBJAFIAXwBJAEQA"), m_id.ToString());
+                                RZp8BYS3u2.UpdateEditModeZero(session.connectionString, b.l("VQBOAEkAVABfAFIARQBQAEEASQBSAA=="), b.l("UgBFAFAAQQBJAFIAXwBJAEQA"), m_id.ToString());
                                 ClearUnitDetailControls();
                                 isLoading = true;
                                 LoadUnitDetails();
                                 isLoading = false;
-                                tabSearchValue.Focus();
+                                cbo_Name.Focus();
                                 btn_MaintenanceSave.Text = b.l("UwBhAHYAZQA=");
                             }
                         }
@@ -180,7 +180,7 @@ namespace AdminSettings
 
         private void ClearUnitDetailControls()
         {
-            clsService.clearValues(grpMaintenance);
+            RZp8BYS3u2.clearValues(grpMaintenance);
         }
 
         private void LoadUnitNames(System.Windows.Forms.ComboBox comboBox)
@@ -549,16 +549,16 @@ namespace AdminSettings
                     if (Medical.Session.Add_Location)
                     {
                         ClearLocationControls();
-                        EnableEntryControls(blnNewLocation);
-                        btnLocationSave.Text = b.l("UwBhAHYAZQA=");
-                        txt_LocationName.Focus();
+                        EnableEntryControls(eBUKstTw4R);
+                        du.Text = b.l("UwBhAHYAZQA=");
+                        XKFKIAU79I.Focus();
                     }
                     else
                     {
-                        DisableEntryControls(blnNewLocation);
+                        DisableEntryControls(eBUKstTw4R);
                     }
                     isLoading = true;
-                    LoadLocations();
+                    dgvLocation();
                     isLoading = false;
                 }
             }
@@ -592,13 +592,13 @@ namespace AdminSettings
                     if (Medical.Session.Add_Insurance_Company)
                     {
                         ClearInsuControls();
-                        EnableEntryControls(blnNewInsurance);
-                        btnInsuSave.Text = b.l("UwBhAHYAZQA=");
-                        txt_locname.Focus();
+                        EnableEntryControls(grpInsurance);
+                        GTRX0CKlnC.Text = b.l("UwBhAHYAZQA=");
+                        jgCtnwTRWr.Focus();
                     }
                     else
                     {
-                        DisableEntryControls(blnNewInsurance);
+                        DisableEntryControls(grpInsurance);
                     }
 
                     isLoading = true;

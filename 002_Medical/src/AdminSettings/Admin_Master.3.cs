@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Security.Cryptography;
 using Medical;
+using BusinessEntities.Inquiry;
 namespace AdminSettings
 {
     public partial class Admin_Master : System.Windows.Forms.Form  
@@ -77,7 +78,7 @@ namespace AdminSettings
                                                 
                                             }
 
-                                            ClearEmployeeControls();
+                                            LoadEmployeeControls();
                                             
 
                                                 lxFpBakBZV.Focus();
@@ -257,8 +258,8 @@ namespace AdminSettings
                             if (chkLocationExistence.count > 0)
                             {
                                 MessageBox.Show(ApplicationBase.T("VABoAGUAIABsAG8AYwBhAHQAaQBvAG4AIABlAHgAaQBzAHQAcwAgAGkAbgAgAGMAYQBsAGwAIABoAGkAcwB0AG8AcgB5ACwAIABZAG8AdQAgAGMAYQBuAG4AbwB0ACAAZABlAGwAZQB0AGUAIABpAHQALgA="), session.MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                                jgCtnwTRWr.Clear();
-                                jgCtnwTRWr.Focus();
+                                XKFKIAU79I.Clear();
+                                XKFKIAU79I.Focus();
                                 return;
                             }
                         }
@@ -278,7 +279,7 @@ namespace AdminSettings
                                 ClearLocationControls();
                                 mayb2D7EHs.Columns.Clear();
                                 glR8hGTLf5 = true;
-                                LoadLocation();
+                                dgvLocation();
                                 glR8hGTLf5 = false;
                                 MessageBox.Show(ApplicationBase.T("bABvAGMAYQB0AGkAbwBuACAAaABhAHMAIABiAGUAZQBuACAAZABlAGwAZQB0AGUAZAAuAA=="), session.MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
                             }

@@ -71,7 +71,7 @@ namespace AdminSettings
 
             if (Medical.Session.Add_Location)
             {
-                G4hPc7nD9(eBUKstTw4R);
+                EnableEntryControls(eBUKstTw4R);
             }
             du.Text = b.l("UwBhAHYAZQA=");
 
@@ -206,7 +206,7 @@ namespace AdminSettings
 
             if (Medical.Session.Add_Employee)
             {
-                G4hPc7nD9(SC72g6arQm);
+                EnableEntryControls(SC72g6arQm);
                 B83pG9EXyt.Enabled = true;
                 JW6Xo4gnIP.Enabled = true;
                 ci.Enabled = true;

@@ -47,7 +47,7 @@ namespace DataAccess
 				string[] columnParts = new string[13]
 				{ Utility.Decrypt("IAAoAA=="), Columns.InhouseId, Utility.Decrypt("LAA="), Columns.CallNumber, Utility.Decrypt("LAAgAA=="), Columns.InvoiceNo, Utility.Decrypt("LAA="), Columns.InhouseDate, Utility.Decrypt("LAA="), Columns.CreationDate, Utility.Decrypt("LAA="), Columns.CreatedBy, Utility.Decrypt("KQA=") };
 				columns = columnParts[0] + columnParts[1] + columnParts[2] + columnParts[3] + columnParts[4] + columnParts[5] + columnParts[6] + columnParts[7] + columnParts[8] + columnParts[9] + columnParts[10] + columnParts[11] + columnParts[12];
-				object[] array = new object[13] { Utility.Decrypt("IABWAGEAbAB1AGUAcwAgACgAJwA="), InhouseId, ("'"), Escape(CallNumber), ("'"), Escape(InvoiceNo), ("'"), Escape(InhouseDate), ("'"), Escape(CreationDate), ("'"), Escape(CreatedBy), Utility.Decrypt("JwApAA==") };
+				object[] array = new object[13] { Utility.Decrypt("IABWAGEAbAB1AGUAcwAgACgAJwA="), InhouseId, ("','"), Escape(CallNumber), ("','"), Escape(InvoiceNo), ("','"), Escape(InhouseDate), ("','"), Escape(CreationDate), ("','"), Escape(CreatedBy), Utility.Decrypt("JwApAA==") };
 				values = string.Concat(array);
 				result = str + columns + values;
 			}
@@ -63,7 +63,7 @@ namespace DataAccess
 			bool result;
 			try
 			{
-				string query = Utility.Decrypt("VQBQAEQAQQBUAEUAIAA=") + tableName + Utility.Decrypt("IABzAGUAdAAgAA==") + Columns.InvoiceNo + Utility.Decrypt("PQAgACcA") + Escape(InvoiceNo) + (" WHERE CALLNUMBER=") + Columns.InhouseDate + Utility.Decrypt("PQAgACcA") + Escape(InhouseDate) + Utility.Decrypt("JwAgAFcASABFAFIARQAgAEkATgBIAE8AVQBTAEUAXwBJAEQAIAA9AA==") + NumericId(id);
+				string query = Utility.Decrypt("VQBQAEQAQQBUAEUAIAA=") + tableName + Utility.Decrypt("IABzAGUAdAAgAA==") + Columns.InvoiceNo + Utility.Decrypt("PQAgACcA") + Escape(InvoiceNo) + ("', ") + Columns.InhouseDate + Utility.Decrypt("PQAgACcA") + Escape(InhouseDate) + Utility.Decrypt("JwAgAFcASABFAFIARQAgAEkATgBIAE8AVQBTAEUAXwBJAEQAIAA9AA==") + NumericId(id);
 				Medical.DBInterface dBInterface = new Medical.DBInterface();
 				result = dBInterface.updateDatabase(query, Database);
 			}

@@ -496,7 +496,7 @@ namespace Medical
 
         private void glassButton58_Click(object sender, System.EventArgs e)
         {
-            if (this.rGxiws071E.SelectedIndex == 4)
+            if (this.rGxiws071E.SelectedIndex == 5)
             {
                 try
                 {
@@ -514,7 +514,7 @@ namespace Medical
                 }
 
             }
-            else if (this.rGxiws071E.SelectedIndex == 5)
+            else if (this.rGxiws071E.SelectedIndex == 6)
             {
                 try
                 {

@@ -17,7 +17,7 @@ namespace Medical
         {
             try
             {
-                if (rGxiws071E.SelectedIndex == 4)
+                if (rGxiws071E.SelectedIndex == 5)
                 {
                     if (Session.Calls_ProcessDenial)
                         JV3KCo4sQ();
@@ -27,7 +27,7 @@ namespace Medical
                 }
                 else
                 {
-                    if (rGxiws071E.SelectedIndex == 5)
+                    if (rGxiws071E.SelectedIndex == 6)
                     {
                         if (Session.Calls_FinalDenial)
                             ExEm5uIdR();
@@ -188,7 +188,7 @@ namespace Medical
 
         private void PaymentReviewShow_Click(object sender, EventArgs e)
         {
-            if (rGxiws071E.SelectedIndex == 9)
+            if (rGxiws071E.SelectedIndex == 10)
                 aSvZsxC5f2(qpkQbbFffh.Value.ToString(b.l("TQBNAC8AZABkAC8AeQB5AHkAeQA=")), WFWQKkYR3Q.Value.ToString(b.l("TQBNAC8AZABkAC8AeQB5AHkAeQA=")), j73QOv6OCX.Text);
         }
 

@@ -18,6 +18,7 @@ namespace Medical
         }
 
         public static string GenerateAddressID() { return Next(); }
+        public static string GeneratePatientID() { return Next(); }
         public static string GenerateInsuranceID() { return Next(); }
         public static string GenerateOldCallID() { return Next(); }
     }

@@ -127,7 +127,7 @@ namespace Medical
 
                         for (int i = 0; i < parameters.Rows.Count; i++)
                         {
-                            if (parameters.Rows[i][decrypt.l("UgBVAE4AXwBEAEEAVABFAA==")].ToString() != null)
+                            if (parameters.Rows[i][decrypt.l("UgBVAE4AXwBEAEEAVABFAA==")].ToString() != "")
                             {
                                 parameters.Rows[i][decrypt.l("UgBVAE4AXwBEAEEAVABFAA==")] = Convert.ToDateTime(parameters.Rows[i][decrypt.l("UgBVAE4AXwBEAEEAVABFAA==")]).ToShortDateString();
                             }
@@ -188,7 +188,7 @@ namespace Medical
                     }
 
                     rptd.SetDataSource(parameters);
-                    this.RAhfZCSQ9.ReportSource = rptd;
+                    this.crystalReportViewer.ReportSource = rptd;
 
 
                     conn.Close();
@@ -198,6 +198,30 @@ namespace Medical
                 }
             }
             catch(Exception ex)
+            {
+                ErrorLogger.addNewLogEntry(decrypt.l("TQBlAGQAaQBjAGEAbAA="), decrypt.l("UgBlAHAAbwByAHQAVgBpAGUAdwBlAHIA"), decrypt.l("QwByAGUAYQB0AGUAUgBlAHAAbwByAHQAcwBGAG8AcgBSAHUAbgA="), ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Shows the calls of one stage (category) run between fromDate and toDate (yyyyMMdd) under the title.
+        /// p5, p6 and p7 (the callers pass "", a lost string and a hidden name) are not used: nothing in the code says what they select.
+        /// </summary>
+        public void CreateReportsForRun(string category, string title, string fromDate, string toDate, string p5, string p6, string p7)
+        {
+            try
+            {
+                CallLoad load = new CallLoad();
+                load.connectionString = connectionString;
+                DataTable calls = load.loadPatientCall(category, fromDate, toDate, session.CompanyName).Tables[0];
+
+                CallsNotPaid rptd = new CallsNotPaid();
+                ((CrystalDecisions.CrystalReports.Engine.TextObject)rptd.Section1.ReportObjects[decrypt.l("SABlAGEAZABlAHIA")]).Text = title;
+                FillEmptyCells(calls);
+                rptd.SetDataSource(calls);
+                this.crystalReportViewer.ReportSource = rptd;
+            }
+            catch (Exception ex)
             {
                 ErrorLogger.addNewLogEntry(decrypt.l("TQBlAGQAaQBjAGEAbAA="), decrypt.l("UgBlAHAAbwByAHQAVgBpAGUAdwBlAHIA"), decrypt.l("QwByAGUAYQB0AGUAUgBlAHAAbwByAHQAcwBGAG8AcgBSAHUAbgA="), ex.Message);
             }

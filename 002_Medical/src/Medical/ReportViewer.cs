@@ -16,6 +16,34 @@ namespace Medical
 { 
 	public partial class ReportViewer : Form 
 	{ 
+		public string connectionString; 
+		public Session session; 
+ 
+		public ReportViewer() 
+		{ 
+			InitializeComponent(); 
+		} 
+ 
+		/// <summary>Shows the run report of one call: printRunReport with no printer, so nothing is printed.</summary> 
+		public void CreateRunReport(string patientId, string runId) 
+		{ 
+			printRunReport(patientId, runId, null, 0); 
+		} 
+ 
+		/// <summary>Puts the company address kept by CompanyAd, where one is kept, in place of the session's in every row.</summary> 
+		private void AjustCompanyAddress(DataTable dt) 
+		{ 
+			CompanyAd companyAd = new CompanyAd(); 
+			companyAd.connectionString = connectionString; 
+			string address = companyAd.retriveCompanyAddress(); 
+			if(address == "") 
+				return; 
+			for(int i = 0; i<dt.Rows.Count; i++) 
+			{ 
+				dt.Rows[i][enc.decode("QwBPAE0AUABBAE4AWQBBAEQARABSAEUAUwBTAA==")] = address; 
+			} 
+		} 
+ 
 		private static string EscapeSqlValue(string value) 
 		{ 
 			return value == null ? null : value.Replace("'", "''"); 
@@ -380,8 +408,11 @@ namespace Medical
 				catch{} 
 				doc.SetDataSource(dt); 
 				crystalReportViewer.ReportSource = doc; 
-				doc.PrintOptions.PrinterName = printerName; 
-				doc.PrintToPrinter(copies,false,0,0); 
+				if(printerName != null) 
+				{ 
+					doc.PrintOptions.PrinterName = printerName; 
+					doc.PrintToPrinter(copies,false,0,0); 
+				} 
 				connection.Close(); 
 			} 
 			catch(Exception exc) 

@@ -5,18 +5,18 @@ using Medical;
 
 namespace BusinessEntities.Inquiry
 {
-    class ReferenceInquiry
+    class MasterRecordCheck
     {
 
         public string ConnectionString = "";
       
-        public DataTable GetPatientsByInsurance(string insurance)
+        public DataTable GetPlanIdsOfInsuranceCompany(string insurance)
         {
             string query = b.l("UwBFAEwARQBDAFQAIABQAEEAVABJAEUATgBUAF8ASQBEACAARgBSAE8ATQAgAFAAQQBUAEkARQBOAFQAXwBJAE4AUwBVAFIAQQBOAEMARQBJAE4ARgBPACAAVwBIAEUAUgBFACAAUABSAEkAXwBJAE4AUwBVAFIAQQBOAEMARQAgAD0AIAAnAA==") + Escape(insurance) + b.l("JwA=");
             global::Medical.DBInterface db = new global::Medical.DBInterface();
             return db.retriveDatabase(query, this.ConnectionString, b.l("UABBAFQASQBFAE4AVABfAEkATgBTAFUAUgBBAE4AQwBFAEkATgBGAE8A")).Tables[0];
         }
-        public result PatientHasRunReports(long patientId)
+        public result CheckPlanExistence(long patientId)
         {
             string query = string.Concat(b.l("UwBFAEwARQBDAFQAIABDAE8AVQBOAFQAKAAqACkAIABGAFIATwBNACAAUgBVAE4AXwBSAEUAUABPAFIAVAAgAFcASABFAFIARQAgAFIAVQBOAF8AUgBFAFAATwBSAFQALgBQAEEAVABJAEUATgBUAF8ASQBEACAAPQAgAA=="), patientId);
             result outcome = new result();
@@ -38,7 +38,7 @@ namespace BusinessEntities.Inquiry
                 return outcome;
             }
         }
-        public result FacilityHasRunReports(string facilityName)
+        public result CheckLocationExistence(string facilityName)
         {
             string query = string.Concat(b.l("UwBFAEwARQBDAFQAIABDAE8AVQBOAFQAKAAqACkAIABGAFIATwBNACAAUgBVAE4AXwBSAEUAUABPAFIAVAAgAFcASABFAFIARQAgAE8AUgBJAEcASQBOAEEATABfAE4AQQBNAEUAIAA9ACAAJwA="), Escape(facilityName), b.l("JwAgAE8AUgAgAEQARQBTAFQASQBOAEEAVABJAE8ATgBfAE4AQQBNAEUAPQAgACcA"), Escape(facilityName), b.l("JwA="));
             result outcome = new result();

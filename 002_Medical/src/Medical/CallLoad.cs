@@ -1,0 +1,59 @@
+namespace Medical
+{
+    using System;
+    using System.Data;
+
+    /// <summary>The call lists of CallManagement: the run reports of a payment stage and company, not deleted,
+    /// by run date and patient.</summary>
+    public class CallLoad
+    {
+        public string connectionString = "";
+
+        /// <summary>The columns CallManagement reads: the patient's name and the unit under the names its grid shows
+        /// (ApplyViewSetting), and the run's own columns.</summary>
+        private static string Select()
+        {
+            return "SELECT " + Run_Constants.RUN_ID + ", CALL_NO, " + Run_Constants.PATIENT_ID
+                + ", (SELECT NAME FROM PATIENT_MASTER WHERE PATIENT_MASTER.PATIENT_ID = RUN_REPORT.PATIENT_ID) AS '" + b.l("UABBAFQASQBFAE4AVABfAE4AQQBNAEUA") + "', "
+                + Run_Constants.UNIT_ID + " AS '" + b.l("VQBOAEkAVAAgAE4ATwA=") + "', " + Run_Constants.RUN_DATE + ", "
+                + Run_Constants.TRANS_TYPE + ", " + Run_Constants.TOTAL_MILES + ", " + Run_Constants.MEDIC + ", " + Run_Constants.DRIVER + ", "
+                + Run_Constants.PAYMENTSTAGE + ", " + Run_Constants.STATUS + ", " + Run_Constants.USERID
+                + " FROM RUN_REPORT WHERE " + Run_Constants.PAYMENTSTAGE + " = @p0 AND " + Run_Constants.COMPANYNAME + " = @p1 AND "
+                + Run_Constants.RUN_REPORT_DELETED + " = 0";
+        }
+
+        private DataSet Fill(string where, params object[] values)
+        {
+            return BLQuery.Fetch(connectionString, "RUN_REPORT", Select() + where + " ORDER BY " + Run_Constants.RUN_DATE, values);
+        }
+
+        /// <summary>The calls of a stage run between two dates (from, to: the run-date range, both included).</summary>
+        public DataSet loadPatientCall(string status, string from, string to, string company)
+        {
+            return Fill(" AND " + Run_Constants.RUN_DATE + " BETWEEN @p2 AND @p3", status, company, from, to);
+        }
+
+        /// <summary>The calls of a stage and one patient (patientFilter: the patient id) run between two dates.</summary>
+        public DataSet loadPatientCalls(string status, string from, string to, string patientFilter, string company)
+        {
+            return Fill(" AND " + Run_Constants.RUN_DATE + " BETWEEN @p2 AND @p3 AND " + Run_Constants.PATIENT_ID + " = @p4", status, company, from, to, patientFilter);
+        }
+
+        /// <summary>All the calls of a stage.</summary>
+        public DataSet loadPatientCalls(string status, string company)
+        {
+            return Fill("", status, company);
+        }
+
+        /// <summary>How many calls the tab of this code holds now (the refresh timer reloads the tab when it changes):
+        /// the calls of that payment stage, or the old calls for the Old-calls tab's code.</summary>
+        public long GetCurrnetCallCount(string tabCode, string company)
+        {
+            DataSet set = tabCode == b.l("TwBMAEQA")
+                ? BLQuery.Fetch(connectionString, "OLDCALLSMG", "SELECT COUNT(*) FROM OLDCALLSMG")
+                : BLQuery.Fetch(connectionString, "RUN_REPORT", "SELECT COUNT(*) FROM RUN_REPORT WHERE " + Run_Constants.PAYMENTSTAGE + " = @p0 AND "
+                    + Run_Constants.COMPANYNAME + " = @p1 AND " + Run_Constants.RUN_REPORT_DELETED + " = 0", tabCode, company);
+            return set == null ? 0 : Convert.ToInt64(set.Tables[0].Rows[0][0]);
+        }
+    }
+}

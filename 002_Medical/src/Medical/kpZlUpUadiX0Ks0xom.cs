@@ -1,0 +1,16 @@
+namespace pZBUq8653uaDrbl05F
+{
+    using System.Data;
+    using Medical;
+
+    /// <summary>The patient list of the pickers (NewOldCall, DispatchLogSheet, DenialFilter): column 0 = id, then two columns shown.</summary>
+    public class kpZlUpUadiX0Ks0xom
+    {
+        public string adg = "";
+
+        public DataSet yKCZRbe1J()
+        {
+            return BLQuery.Fetch(adg, "PATIENT_MASTER", "SELECT PATIENT_ID, NAME, SSC FROM PATIENT_MASTER");
+        }
+    }
+}

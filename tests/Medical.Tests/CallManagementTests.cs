@@ -1,0 +1,233 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Medical.Tests
+{
+    /// <summary>CallManagement opened from the main window behind the login, on calls seeded in the test database.</summary>
+    public class CallManagementTests
+    {
+        static object Sql(string sql, params object[] values)
+        {
+            using (SqlConnection connection = new SqlConnection(TestDatabase.ConnectionString))
+            using (SqlCommand command = new SqlCommand(sql, connection))
+            {
+                for (int i = 0; i < values.Length; i++)
+                    command.Parameters.AddWithValue("@p" + i, values[i]);
+                connection.Open();
+                return command.ExecuteScalar();
+            }
+        }
+
+        /// <summary>The payment-stage code of a tab, as the program reads it (its TabCodes through its own decoder).</summary>
+        static string Stage(int tab)
+        {
+            string token = ((string[])typeof(CallManagement).GetField("TabCodes", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null))[tab];
+            return (string)typeof(CallManagement).Assembly.GetType("b").GetMethod("l", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { token });
+        }
+
+        /// <summary>A call of the signed-in company in a stage, run daysAgo days ago; returns its RUN_ID.</summary>
+        static long Call(int tab, int daysAgo)
+        {
+            long id = Convert.ToInt64(GenerateID.GenerateOldCallID());
+            Sql("INSERT INTO RUN_REPORT (RUN_ID, CALL_NO, PATIENT_ID, RUN_DATE, PAYMENTSTAGE, COMPANYNAME) VALUES (@p0, @p1, 0, @p2, @p3, "
+                + "(SELECT COMPANYNAME FROM COMPANYINFO))", id, "C" + id, DateTime.Today.AddDays(-daysAgo), Stage(tab));
+            return id;
+        }
+
+        /// <summary>The main window after the login, and CallManagement opened from it as its menu item does.</summary>
+        static CallManagement Open(out MainForm main)
+        {
+            main = TestSupport.SignIn();
+            FieldInfo menu = typeof(MainForm).GetField("menuCallManagement", BindingFlags.Instance | BindingFlags.NonPublic);
+            if (menu != null)
+                ((ToolStripMenuItem)menu.GetValue(main)).PerformClick();
+            else
+            {
+                Session session = TestSupport.Field<Session>(main, "session");
+                new CallManagement { MdiParent = main, session = session, connectionString = session.connectionString }.Show();
+            }
+            return main.MdiChildren.OfType<CallManagement>().Single();
+        }
+
+        static T Control<T>(CallManagement form, string name) { return TestSupport.Field<T>(form, name); }
+
+        static long[] Listed(CallManagement form)
+        {
+            Application.DoEvents();
+            DataTable table = (DataTable)Control<DataGridView>(form, "KTLQqoLCOJ").DataSource;
+            return table == null ? new long[0] : table.Rows.Cast<DataRow>().Select(row => Convert.ToInt64(row["RUN_ID"])).ToArray();
+        }
+
+        static void ShowTab(CallManagement form, int tab, bool refresh)
+        {
+            Control<TabControl>(form, "rGxiws071E").SelectedIndex = tab;
+            if (refresh)
+                Control<Button>(form, "Cm4Q20VV9F").PerformClick();
+        }
+
+        static void Select(CallManagement form, long runId)
+        {
+            DataGridView grid = Control<DataGridView>(form, "KTLQqoLCOJ");
+            grid.ClearSelection();
+            grid.Rows.Cast<DataGridViewRow>().Single(row => Convert.ToInt64(row.Cells["RUN_ID"].Value) == runId).Selected = true;
+        }
+
+        [Fact]
+        public void EachTabListsTheCallsOfItsStageForTheDateRange()
+        {
+            long[] calls = Enumerable.Range(0, 9).Select(tab => Call(tab, 3)).ToArray();
+            long early = Call(0, 800);
+            MainForm main;
+            CallManagement form = Open(out main);
+            try
+            {
+                for (int tab = 0; tab < 9; tab++)
+                {
+                    // tabs 0-3 show what the first load brought; the loaders of tabs 4-8 stop at ApplyViewSetting before they
+                    // mark their tab loaded, so those tabs list their calls once Refresh loads them again
+                    ShowTab(form, tab, tab >= 4);
+                    long[] listed = Listed(form);
+                    Assert.Equal(calls.Select((id, stage) => stage == tab), calls.Select(id => listed.Contains(id)));
+                    Assert.DoesNotContain(early, listed);
+                }
+                ShowTab(form, 9, false);
+                Assert.Subset(Listed(form).ToHashSet(), calls.ToHashSet());
+            }
+            finally
+            {
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void ShowAllListsTheCallsOutsideTheDateRangeToo()
+        {
+            long recent = Call(0, 2), early = Call(0, 800);
+            MainForm main;
+            CallManagement form = Open(out main);
+            try
+            {
+                ShowTab(form, 0, false);
+                Assert.DoesNotContain(early, Listed(form));
+                Control<ToolStripMenuItem>(form, "unpaidShowAllItem").PerformClick();
+                Assert.Contains(early, Listed(form));
+                Assert.Contains(recent, Listed(form));
+            }
+            finally
+            {
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void DeletingACallMarksItDeletedAndTakesItOffTheList()
+        {
+            long call = Call(0, 2), other = Call(0, 2);
+            MainForm main;
+            CallManagement form = Open(out main);
+            try
+            {
+                ShowTab(form, 0, false);
+                Select(form, call);
+                Assert.Single(TestSupport.AnswerMessageBoxes(() => Control<ToolStripMenuItem>(form, "unpaidDeleteItem").PerformClick(), DialogResult.Yes));
+                Assert.Equal(1, Convert.ToInt32(Sql("SELECT RUN_REPORT_DELETED FROM RUN_REPORT WHERE RUN_ID = @p0", call)));
+                Assert.DoesNotContain(call, Listed(form));
+                Assert.Contains(other, Listed(form));
+            }
+            finally
+            {
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void MovingABillingCallToInHouseListsItUnderInHouse()
+        {
+            long call = Call(2, 2);
+            MainForm main;
+            CallManagement form = Open(out main);
+            try
+            {
+                ShowTab(form, 2, false);
+                Select(form, call);
+                Assert.Single(TestSupport.AnswerMessageBoxes(() => Control<ToolStripMenuItem>(form, "moveToInHouseItem").PerformClick(), DialogResult.Yes));
+                Assert.Equal(Stage(3), Sql("SELECT PAYMENTSTAGE FROM RUN_REPORT WHERE RUN_ID = @p0", call));
+                Assert.DoesNotContain(call, Listed(form));
+                ShowTab(form, 3, false);
+                Assert.Contains(call, Listed(form));
+            }
+            finally
+            {
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void AnOldCallAddedThroughNewOldCallIsListedUnderOldCalls()
+        {
+            string number = GenerateID.GenerateOldCallID().Substring(6);
+            MainForm main;
+            CallManagement form = Open(out main);
+            try
+            {
+                ShowTab(form, 10, false);
+                Timer fill = new Timer { Interval = 50 };
+                fill.Tick += delegate
+                {
+                    NewOldCall dialog = Application.OpenForms.OfType<NewOldCall>().FirstOrDefault();
+                    if (dialog == null)
+                        return;
+                    fill.Stop();
+                    TestSupport.Field<TextBox>(dialog, "txtCallNumber").Text = number;
+                    foreach (string name in new[] { "cmbPatients", "cmbLocations", "cmbDestinations", "cmbCallType", "cmbDriver", "cmbMedic", "cmbPIns" })
+                    {
+                        ComboBox combo = TestSupport.Field<ComboBox>(dialog, name);
+                        combo.Items.Add("Test " + name);
+                        combo.SelectedIndex = combo.Items.Count - 1;
+                    }
+                    TestSupport.Field<TextBox>(dialog, "txtBeginningMiles").Text = "10";
+                    TestSupport.Field<TextBox>(dialog, "txtEndingMiles").Text = "25";
+                    TestSupport.Field<TextBox>(dialog, "txtTotalMiles").Text = "15";
+                    TestSupport.Field<Button>(dialog, "btSave").PerformClick();
+                };
+                fill.Start();
+                TestSupport.AnswerMessageBoxes(() => Control<Button>(form, "mu").PerformClick(), DialogResult.No);
+                fill.Dispose();
+
+                DataTable oldCalls = (DataTable)Control<DataGridView>(form, "KTLQqoLCOJ").DataSource;
+                Assert.Contains(number, oldCalls.Rows.Cast<DataRow>().Select(row => row["CALLNUMBER"].ToString()));
+            }
+            finally
+            {
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void ARunReportWithoutTheRightIsRefusedWithItsMessage()
+        {
+            long call = Call(0, 2);
+            MainForm main;
+            CallManagement form = Open(out main);
+            try
+            {
+                ShowTab(form, 0, false);
+                Select(form, call);
+                Session.Calls_Not_Paid = false;
+                string message = TestSupport.AnswerMessageBoxes(() => Control<Button>(form, "sHvQjyrSjt").PerformClick()).Single();
+                Assert.NotEqual("", message);
+                Assert.Empty(main.MdiChildren.OfType<ReportViewer>());
+            }
+            finally
+            {
+                Session.Calls_Not_Paid = true;
+                main.Close();
+            }
+        }
+    }
+}
