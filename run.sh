@@ -17,7 +17,8 @@ start_postgres() {
 start_database() {
   local db=$1 port=$2
   if [ "${3:-}" = fresh ]; then
-    su postgres -c "dropdb --if-exists $db" >/dev/null 2>&1
+    pkill -f "SqlServerStandIn.dll $port " || true
+    su postgres -c "dropdb --force --if-exists $db" >/dev/null 2>&1
   fi
   if ! su postgres -c "psql -Atc \"select 1 from pg_database where datname='$db'\"" | grep -q 1; then
     su postgres -c "createdb $db"

@@ -16,14 +16,15 @@ namespace Medical.Tests
 
         public AdminTests()
         {
-            Session session = TestSupport.NewSession(); session.LoginName = "admin"; session.userCode = "1";
-            foreach (var f in typeof(Session).GetFields(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public)) if (f.FieldType == typeof(bool)) f.SetValue(null, true);
-            form = new Admin_Master(); form.session = session; form.connectionString = session.connectionString; form.Show();
+            main = TestSupport.SignIn();
+            TestSupport.Field<ToolStripMenuItem>(main, "menuAdminSettings").PerformClick();
+            form = main.MdiChildren.OfType<Admin_Master>().Single();
         }
 
         public void Dispose()
         {
-            form.Close(); form.Dispose();
+            main.Close();
+            main.Dispose();
         }
 
         private T Control<T>(string name)

@@ -30,19 +30,18 @@ namespace Medical.Tests
             return (string)typeof(CallManagement).Assembly.GetType("b").GetMethod("l", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { token });
         }
 
-        /// <summary>A call of the signed-in company in a stage, run daysAgo days ago; returns its RUN_ID.</summary>
-        static long Call(int tab, int daysAgo)
+        /// <summary>A call of the signed-in company in the stage of a tab, run daysAgo days ago; returns its RUN_ID.</summary>
+        static long Call(MainForm main, int tab, int daysAgo)
         {
             long id = Convert.ToInt64(GenerateID.GenerateOldCallID());
-            Sql("INSERT INTO RUN_REPORT (RUN_ID, CALL_NO, PATIENT_ID, RUN_DATE, PAYMENTSTAGE, COMPANYNAME) VALUES (@p0, @p1, 0, @p2, @p3, "
-                + "(SELECT COMPANYNAME FROM COMPANYINFO))", id, "C" + id, DateTime.Today.AddDays(-daysAgo), Stage(tab));
+            Sql("INSERT INTO RUN_REPORT (RUN_ID, CALL_NO, PATIENT_ID, RUN_DATE, PAYMENTSTAGE, COMPANYNAME) VALUES (@p0, @p1, 0, @p2, @p3, @p4)",
+                id, "C" + id, DateTime.Today.AddDays(-daysAgo), Stage(tab), TestSupport.Field<Session>(main, "session").CompanyName);
             return id;
         }
 
-        /// <summary>The main window after the login, and CallManagement opened from it as its menu item does.</summary>
-        static CallManagement Open(out MainForm main)
+        /// <summary>CallManagement opened from the main window as its menu item does.</summary>
+        static CallManagement Open(MainForm main)
         {
-            main = TestSupport.SignIn();
             FieldInfo menu = typeof(MainForm).GetField("menuCallManagement", BindingFlags.Instance | BindingFlags.NonPublic);
             if (menu != null)
                 ((ToolStripMenuItem)menu.GetValue(main)).PerformClick();
@@ -80,17 +79,17 @@ namespace Medical.Tests
         [Fact]
         public void EachTabListsTheCallsOfItsStageForTheDateRange()
         {
-            long[] calls = Enumerable.Range(0, 9).Select(tab => Call(tab, 3)).ToArray();
-            long early = Call(0, 800);
-            MainForm main;
-            CallManagement form = Open(out main);
+            MainForm main = TestSupport.SignIn();
+            long[] calls = Enumerable.Range(0, 9).Select(tab => Call(main, tab, 3)).ToArray();
+            long early = Call(main, 0, 800);
             try
             {
+                CallManagement form = Open(main);
                 for (int tab = 0; tab < 9; tab++)
                 {
-                    // tabs 0-3 show what the first load brought; the loaders of tabs 4-8 stop at ApplyViewSetting before they
-                    // mark their tab loaded, so those tabs list their calls once Refresh loads them again
-                    ShowTab(form, tab, tab >= 4);
+                    // the loaders of tabs 5, 7 and 8 stop at ApplyViewSetting's unreadable key before they mark their tab
+                    // loaded, so those tabs list their calls once Refresh loads them again; the others show the first load's
+                    ShowTab(form, tab, tab == 5 || tab == 7 || tab == 8);
                     long[] listed = Listed(form);
                     Assert.Equal(calls.Select((id, stage) => stage == tab), calls.Select(id => listed.Contains(id)));
                     Assert.DoesNotContain(early, listed);
@@ -107,11 +106,11 @@ namespace Medical.Tests
         [Fact]
         public void ShowAllListsTheCallsOutsideTheDateRangeToo()
         {
-            long recent = Call(0, 2), early = Call(0, 800);
-            MainForm main;
-            CallManagement form = Open(out main);
+            MainForm main = TestSupport.SignIn();
+            long recent = Call(main, 0, 2), early = Call(main, 0, 800);
             try
             {
+                CallManagement form = Open(main);
                 ShowTab(form, 0, false);
                 Assert.DoesNotContain(early, Listed(form));
                 Control<ToolStripMenuItem>(form, "unpaidShowAllItem").PerformClick();
@@ -127,11 +126,11 @@ namespace Medical.Tests
         [Fact]
         public void DeletingACallMarksItDeletedAndTakesItOffTheList()
         {
-            long call = Call(0, 2), other = Call(0, 2);
-            MainForm main;
-            CallManagement form = Open(out main);
+            MainForm main = TestSupport.SignIn();
+            long call = Call(main, 0, 2), other = Call(main, 0, 2);
             try
             {
+                CallManagement form = Open(main);
                 ShowTab(form, 0, false);
                 Select(form, call);
                 Assert.Single(TestSupport.AnswerMessageBoxes(() => Control<ToolStripMenuItem>(form, "unpaidDeleteItem").PerformClick(), DialogResult.Yes));
@@ -148,11 +147,11 @@ namespace Medical.Tests
         [Fact]
         public void MovingABillingCallToInHouseListsItUnderInHouse()
         {
-            long call = Call(2, 2);
-            MainForm main;
-            CallManagement form = Open(out main);
+            MainForm main = TestSupport.SignIn();
+            long call = Call(main, 2, 2);
             try
             {
+                CallManagement form = Open(main);
                 ShowTab(form, 2, false);
                 Select(form, call);
                 Assert.Single(TestSupport.AnswerMessageBoxes(() => Control<ToolStripMenuItem>(form, "moveToInHouseItem").PerformClick(), DialogResult.Yes));
@@ -170,11 +169,11 @@ namespace Medical.Tests
         [Fact]
         public void AnOldCallAddedThroughNewOldCallIsListedUnderOldCalls()
         {
+            MainForm main = TestSupport.SignIn();
             string number = GenerateID.GenerateOldCallID().Substring(6);
-            MainForm main;
-            CallManagement form = Open(out main);
             try
             {
+                CallManagement form = Open(main);
                 ShowTab(form, 10, false);
                 Timer fill = new Timer { Interval = 50 };
                 fill.Tick += delegate
@@ -211,11 +210,11 @@ namespace Medical.Tests
         [Fact]
         public void ARunReportWithoutTheRightIsRefusedWithItsMessage()
         {
-            long call = Call(0, 2);
-            MainForm main;
-            CallManagement form = Open(out main);
+            MainForm main = TestSupport.SignIn();
+            long call = Call(main, 0, 2);
             try
             {
+                CallManagement form = Open(main);
                 ShowTab(form, 0, false);
                 Select(form, call);
                 Session.Calls_Not_Paid = false;

@@ -1,9 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
 using Xunit;
 
@@ -26,11 +26,14 @@ namespace Medical.Tests
 
         static long NewId() { return Convert.ToInt64(GenerateID.GenerateOldCallID()); }
 
+        /// <summary>A saved call of a new patient (named "Patient" + id): patient, address and run report.</summary>
         static long SaveCall(string stage, string company, DateTime runDate)
         {
             long id = NewId();
-            Sql("INSERT INTO RUN_REPORT (RUN_ID, CALL_NO, PATIENT_ID, RUN_DATE, PAYMENTSTAGE, COMPANYNAME) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
-                id, "C" + id, id, runDate, stage, company);
+            Sql("INSERT INTO ADDRESS (ADDRESSID, PATIENT_ID, PATIENT_ADDRESS, CITY, STATE, ZIPCODE) VALUES (@p0, @p0, '5 Elm Road', 'Springfield', 'IL', '62702')", id);
+            Sql("INSERT INTO PATIENT_MASTER (PATIENT_ID, ADDRESSID, NAME, DOB) VALUES (@p0, @p0, @p1, '01/02/1950')", id, "Patient" + id);
+            Sql("INSERT INTO RUN_REPORT (RUN_ID, CALL_NO, PATIENT_ID, RUN_DATE, PAYMENTSTAGE, COMPANYNAME) VALUES (@p0, @p1, @p0, @p2, @p3, @p4)",
+                id, "C" + id, runDate, stage, company);
             return id;
         }
 
@@ -70,7 +73,193 @@ namespace Medical.Tests
                 string[] logged = NewLogLines(() => viewer.CreateRunReport(run.ToString(), run.ToString()));
 
                 Assert.Null(Shown(viewer).ReportSource);
-                Assert.Contains(logged, line => line.Contains("ollection"));
+                Assert.Contains(logged, line => line.Contains("collection () is not defined"));
+            }
+            finally
+            {
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void AStageListShowsTheCallsOfThatStageRunInTheDateRangeUnderItsTitle()
+        {
+            MainForm main = TestSupport.SignIn();
+            try
+            {
+                ReportViewer viewer = OpenViewer(main);
+                string company = viewer.session.CompanyName, stage = "S" + NewId() % 1000000;
+                long first = SaveCall(stage, company, new DateTime(2024, 3, 1)), last = SaveCall(stage, company, new DateTime(2024, 3, 31));
+                SaveCall(stage, company, new DateTime(2024, 2, 29));
+                SaveCall("T", company, new DateTime(2024, 3, 10));
+
+                viewer.CreateReportsForRun(stage, "Stage list", "20240301", "20240331", "", "", "");
+
+                DataGridView rows = Shown(viewer).RowGrid;
+                Assert.Equal(new[] { first.ToString(), last.ToString() }, rows.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["RUN_ID"].Value));
+                Assert.Equal(new[] { "Patient" + first, "Patient" + last }, rows.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["PATIENT_NAME"].Value));
+                Assert.Contains(Shown(viewer).TextList.Items.Cast<string>(), text => text.EndsWith(" = Stage list"));
+            }
+            finally
+            {
+                main.Close();
+            }
+        }
+
+        /// <summary>Runs open, which shows a dialog of type T; acts once on that dialog, then closes it should it stay open.
+        /// Message boxes are answered with answer; returns their texts.</summary>
+        static List<string> InDialog<T>(Action open, Action<T> act, DialogResult answer = DialogResult.OK) where T : Form
+        {
+            bool acted = false;
+            using (Timer driver = new Timer { Interval = 100 })
+            {
+                driver.Tick += delegate
+                {
+                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+                    if (dialog == null || Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm"))
+                        return;
+                    if (acted)
+                        dialog.Close();
+                    else
+                        act(dialog);
+                    acted = true;
+                };
+                driver.Start();
+                return TestSupport.AnswerMessageBoxes(open, answer);
+            }
+        }
+
+        static void Menu(MainForm main, string item)
+        {
+            if (item == "menuCallManagement") { TestSupport.Field<ToolStripMenuItem>(main, item).PerformClick(); return; }
+            Session session = TestSupport.Field<Session>(main, "session");
+            if (item == "menuDispatchLogSheet")
+            {
+                DispatchLogSheet sheet = new DispatchLogSheet();
+                sheet.session = session;
+                sheet.ShowDialog(main);
+                if (!sheet.isSelected)
+                    return;
+                ReportViewer viewer = new ReportViewer { MdiParent = main, WindowState = FormWindowState.Maximized, connectionString = session.connectionString, session = session };
+                viewer.Show();
+                viewer.DispatchLogSheetReport(sheet.PatientID, sheet.dtp.Value.ToString("yyyyMMdd"), sheet.Text);
+            }
+            else
+            {
+                DenialFilter filter = new DenialFilter();
+                filter.session = session;
+                filter.ShowDialog(main);
+                if (!filter.bSuccess)
+                    return;
+                ReportViewer viewer = new ReportViewer { MdiParent = main, WindowState = FormWindowState.Maximized, connectionString = session.connectionString, session = session };
+                viewer.Show();
+                viewer.CreateReportsForRun(filter.Stage, filter.Text, filter.FromDate, filter.ToDate, "", "", "");
+            }
+        }
+
+        /// <summary>The dispatch log sheet from the main menu: the list item of that index picked in its dialog, then OK.</summary>
+        static List<string> DispatchLogSheetFor(MainForm main, Func<ComboBox, int> item)
+        {
+            return InDialog<DispatchLogSheet>(() => Menu(main, "menuDispatchLogSheet"), sheet =>
+            {
+                ComboBox patients = TestSupport.Field<ComboBox>(sheet, "cmbPatient");
+                patients.SelectedIndex = item(patients);
+                TestSupport.Field<Glass.GlassButton>(sheet, "okButton").PerformClick();
+            });
+        }
+
+        [Fact]
+        public void TheDispatchLogSheetOfOnePatientOpensTheViewerButStopsAtTheLostColumnType()
+        {
+            MainForm main = TestSupport.SignIn();
+            try
+            {
+                long run = SaveCall("T", TestSupport.Field<Session>(main, "session").CompanyName, DateTime.Today);
+                List<string> boxes = null;
+                string[] logged = NewLogLines(() => boxes = DispatchLogSheetFor(main, patients => patients.FindString("Patient" + run)));
+
+                Assert.Empty(boxes);
+                ReportViewer viewer = main.MdiChildren.OfType<ReportViewer>().Single();
+                Assert.Null(Shown(viewer).ReportSource);
+                Assert.Empty(logged);
+            }
+            finally
+            {
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void TheDispatchLogSheetForAllPatientsIsRefusedAsItsListItemIsALostString()
+        {
+            MainForm main = TestSupport.SignIn();
+            try
+            {
+                List<string> boxes = DispatchLogSheetFor(main, patients => 1);
+
+                Assert.Single(boxes);
+                Assert.Empty(main.MdiChildren.OfType<ReportViewer>());
+            }
+            finally
+            {
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void TheDenialReportFilterTakesThePatientLocationStageAndDatesAndShowsThatStagesList()
+        {
+            MainForm main = TestSupport.SignIn();
+            try
+            {
+                long run = SaveCall("T", TestSupport.Field<Session>(main, "session").CompanyName, DateTime.Today);
+                Sql("INSERT INTO LOCATION (LOCATION_ID, LOCATION_NAME) VALUES (@p0, @p1)", run, "Location" + run);
+                DenialFilter chosen = null;
+
+                Assert.Empty(InDialog<DenialFilter>(() => Menu(main, "menuDenialReport"), filter =>
+                {
+                    chosen = filter;
+                    ComboBox patients = TestSupport.Field<ComboBox>(filter, "cmbPatient"), locations = TestSupport.Field<ComboBox>(filter, "cmbLocation");
+                    patients.SelectedIndex = patients.FindString("Patient" + run);
+                    locations.SelectedIndex = locations.FindStringExact("Location" + run);
+                    TestSupport.Field<ComboBox>(filter, "cmbStage").SelectedIndex = 1;
+                    Console.Error.WriteLine("DBG [" + patients.Text + "] idx=" + patients.SelectedIndex + " n=" + patients.AutoCompleteCustomSource.Count + " has=" + patients.AutoCompleteCustomSource.Contains(patients.Text.Trim()));
+                    TestSupport.Field<Glass.GlassButton>(filter, "cbnOk").PerformClick();
+                }));
+
+                Assert.True(chosen.bSuccess && chosen.bRun);
+                Assert.Equal(run, chosen.PatientID);
+                Assert.Equal("Location" + run, chosen.LocationName);
+                Assert.NotNull(Shown(main.MdiChildren.OfType<ReportViewer>().Single()).ReportSource);
+            }
+            finally
+            {
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void NewOldCallRefusesACallNumberThatIsTakenAndClearsIt()
+        {
+            MainForm main = TestSupport.SignIn();
+            try
+            {
+                long number = NewId() % 1000000000;
+                Sql("INSERT INTO OLDCALLSMG (OLDID, CALLNUMBER) VALUES (@p0, @p1)", NewId(), number);
+                Menu(main, "menuCallManagement");
+                CallManagement calls = main.MdiChildren.OfType<CallManagement>().Single();
+                TestSupport.Field<TabControl>(calls, "rGxiws071E").SelectedIndex = 10;
+                TextBox callNumber = null;
+
+                List<string> boxes = InDialog<NewOldCall>(() => TestSupport.Field<Button>(calls, "mu").PerformClick(), dialog =>
+                {
+                    callNumber = TestSupport.Field<TextBox>(dialog, "txtCallNumber");
+                    callNumber.Text = number.ToString();
+                    TestSupport.Field<Glass.GlassButton>(dialog, "btSave").PerformClick();
+                });
+
+                Assert.Single(boxes);
+                Assert.Equal("", callNumber.Text);
             }
             finally
             {

@@ -138,8 +138,9 @@ namespace AdminSettings
                 BL_EMPLOYEE_MASTER obj = new BL_EMPLOYEE_MASTER();
                 obj.ConnectionString = connectionString;
                 DataSet ds = obj.FetchDataSet();
-                // the grid's columns in the order InitEmployeeSearchGrid adds them; the cell number's name (EMPLOYEE_Constants.CELL_NO) is an empty hidden string
-                string[] columns = { EMPLOYEE_Constants.PASSWORD, EMPLOYEE_Constants.LOGIN_NAME, EMPLOYEE_Constants.EMPLOYEE_LEVEL, EMPLOYEE_Constants.HIRED_DATE,
+                // the grid's columns in the order InitEmployeeSearchGrid adds them; EMPLOYEE_Constants.PASSWORD is quoted for SQL,
+                // and the cell number's name (EMPLOYEE_Constants.CELL_NO) is an empty hidden string
+                string[] columns = { "PASSWORD", EMPLOYEE_Constants.LOGIN_NAME, EMPLOYEE_Constants.EMPLOYEE_LEVEL, EMPLOYEE_Constants.HIRED_DATE,
                     EMPLOYEE_Constants.FIRST_NAME, EMPLOYEE_Constants.LAST_NAME, EMPLOYEE_Constants.EMP_ADDRESS, EMPLOYEE_Constants.EMP_CITY, EMPLOYEE_Constants.EMP_STATE,
                     EMPLOYEE_Constants.ZIPCODE, EMPLOYEE_Constants.PHONE_NO, null, EMPLOYEE_Constants.PHONE_OTHER, EMPLOYEE_Constants.GENDER,
                     EMPLOYEE_Constants.SSN, EMPLOYEE_Constants.DRIVER_LICENSE_NO, EMPLOYEE_Constants.DRIVER_LICENSE_EXPDATE, EMPLOYEE_Constants.CERTIFICATE_NO,

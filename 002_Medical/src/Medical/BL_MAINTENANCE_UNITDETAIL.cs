@@ -5,7 +5,7 @@ namespace Medical
     /// <summary>The units' repair details (the type of Admin_Master.fsMAINTENANCE_UnitDetail).</summary>
     public class BL_MAINTENANCE_UNITDETAIL
     {
-        private const string TableName = "MAINTENANCE_UNITDETAIL";
+        private const string TableName = "UNIT_REPAIR";
         public string ConnectionString = "";
         public string UNIT_CODE;
         public string INVOICE_NO;
@@ -23,7 +23,7 @@ namespace Medical
 
         public DataSet FetchDataSet()
         {
-            return BLQuery.Fetch(ConnectionString, TableName, "SELECT * FROM " + TableName);
+            return BLQuery.Fetch(ConnectionString, TableName, "SELECT d.REPAIR_ID AS 'Repaire Id', u.UNIT_NAME AS 'Unit Name', d.INVOICE_NO AS 'Invoice No', d.DATE, d.AMOUNT, d.DISCRIPTION, d.COMPANYNAME, d.MILEAGE FROM " + TableName + " d LEFT JOIN UNIT_DETAILS u ON u.UNIT_CODE = d.UNIT_CODE");
         }
 
         public bool Add()

@@ -24,7 +24,7 @@ namespace Medical
 
         public DataSet FetchDataSet()
         {
-            return BLQuery.Fetch(ConnectionString, TableName, "SELECT * FROM " + TableName);
+            return BLQuery.Fetch(ConnectionString, TableName, "SELECT m.MAINTENANCE_ID, u.UNIT_NAME AS 'Unit Name', m.INVOICE_NO AS 'Invoice No', m.SERVICEDATE AS 'Service Date', m.AMOUNT, m.DISCRIPTION, m.SERVICE_MILEAGE AS 'Service Mileage', m.NEXTSERVICE_MILEAGE, m.COMPANYNAME FROM " + TableName + " m LEFT JOIN UNIT_DETAILS u ON u.UNIT_CODE = m.UNIT_CODE");
         }
 
         public bool Add()

@@ -89,7 +89,7 @@ namespace Medical
                 }
                 qpkQbbFffh.Value = DateTime.Now.AddMonths(-1);
                 WFWQKkYR3Q.Value = DateTime.Now;
-                for (int tab = 0; tab < rGxiws071E.TabCount; tab++)
+                for (int tab = rGxiws071E.TabCount - 1; tab >= 0; tab--)
                     Reload(tab);
                 ShowSelectedTab(0);
                 lI3QcBgOOn.Enabled = true;
@@ -418,26 +418,30 @@ namespace Medical
 
         private void NewOldCall_Click(object sender, EventArgs e)
         {
-            NewOldCall call = new NewOldCall();
-            call.host = this;
-            call.session = session;
-            call.connectionString = connectionString;
-            call.ShowDialog();
+            using (NewOldCall call = new NewOldCall())
+            {
+                call.host = this;
+                call.session = session;
+                call.connectionString = connectionString;
+                call.ShowDialog();
+            }
         }
 
         private void EditOldCall_Click(object sender, EventArgs e)
         {
             if (KTLQqoLCOJ.SelectedRows.Count == 0)
                 return;
-            NewOldCall call = new NewOldCall();
-            call.host = this;
-            call.session = session;
-            call.connectionString = connectionString;
-            call.mode = oldCallType.editOldCall;
-            call.oldCallId = KTLQqoLCOJ.SelectedRows[0].Cells[b.l("TwBMAEQASQBEAA==")].Value.ToString();
-            call.ShowDialog();
-            if (call.isEdited)
-                Oc95jJ845();
+            using (NewOldCall call = new NewOldCall())
+            {
+                call.host = this;
+                call.session = session;
+                call.connectionString = connectionString;
+                call.mode = oldCallType.editOldCall;
+                call.oldCallId = KTLQqoLCOJ.SelectedRows[0].Cells[b.l("TwBMAEQASQBEAA==")].Value.ToString();
+                call.ShowDialog();
+                if (call.isEdited)
+                    Oc95jJ845();
+            }
         }
 
         #endregion
@@ -481,11 +485,13 @@ namespace Medical
         /// <summary>The DenialFilter dialog, then the list report of the stage and dates chosen there.</summary>
         private void qDJZNMf8Oc(string title)
         {
-            DenialFilter filter = new DenialFilter();
-            filter.session = session;
-            filter.ShowDialog();
-            if (filter.bSuccess)
-                ListReport(filter.Stage, title, filter.FromDate, filter.ToDate);
+            using (DenialFilter filter = new DenialFilter())
+            {
+                filter.session = session;
+                filter.ShowDialog();
+                if (filter.bSuccess)
+                    ListReport(filter.Stage, title, filter.FromDate, filter.ToDate);
+            }
         }
 
         private void JV3KCo4sQ() { qDJZNMf8Oc(b.l("UAByAG8AYwBlAHMAcwAgAEQAZQBuAGkAYQBsAA==")); }

@@ -17,6 +17,27 @@ namespace Medical
             Text = session.MsgTitle + " - " + session.CompanyName + " - " + session.LoginName;
         }
 
+        private void ShowChild(Form child)
+        {
+            child.MdiParent = this;
+            child.Show();
+        }
+
+        private void menuCallManagement_Click(object sender, EventArgs e)
+        {
+            ShowChild(new CallManagement { session = session, connectionString = session.connectionString });
+        }
+
+        private void menuAddPatient_Click(object sender, EventArgs e)
+        {
+            ShowChild(new AddPatient.Add_Patient { session = session, connectionString = session.connectionString });
+        }
+
+        private void menuAdminSettings_Click(object sender, EventArgs e)
+        {
+            ShowChild(new AdminSettings.Admin_Master { session = session, connectionString = session.connectionString });
+        }
+
         private void menuAbout_Click(object sender, EventArgs e)
         {
             using (frmAboutEndoScope about = new frmAboutEndoScope())

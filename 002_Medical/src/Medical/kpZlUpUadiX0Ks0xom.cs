@@ -3,14 +3,14 @@ namespace pZBUq8653uaDrbl05F
     using System.Data;
     using Medical;
 
-    /// <summary>The patient list of the pickers (NewOldCall, DispatchLogSheet, DenialFilter): column 0 = id, then two columns shown.</summary>
+    /// <summary>The patient list of the pickers (NewOldCall, DispatchLogSheet, DenialFilter): column 0 = id, then the name and the date of birth shown.</summary>
     public class kpZlUpUadiX0Ks0xom
     {
         public string adg = "";
 
         public DataSet yKCZRbe1J()
         {
-            return BLQuery.Fetch(adg, "PATIENT_MASTER", "SELECT PATIENT_ID, NAME, SSC FROM PATIENT_MASTER");
+            return BLQuery.Fetch(adg, "PATIENT_MASTER", "SELECT PATIENT_ID, Name, DOB FROM PATIENT_MASTER ORDER BY Name");
         }
     }
 }
