@@ -39,13 +39,11 @@ case "${1:-}" in
     dotnet build Medical.slnx -nologo -v q ${BuildDir:+-p:BuildDir=$BuildDir}
     start_postgres
     start_database "${TEST_DB:-medical_test}" "${TEST_PORT:-14331}" fresh
-    set +e
+    rm -f "${BuildDir:-.}/test-results.xml"
+    # The counts come from the runner's results: Mono's WinForms can throw from a finalizer once the runner is done.
     with_screen mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
-      "${BuildDir:-tests}/Medical.Tests/bin/Debug/net48/Medical.Tests.dll" -noshadow -xml "${BuildDir:-.}/test-results.xml" "${@:2}"
-    rc=$?
-    set -e
-    python3 -c "import xml.etree.ElementTree as E; a=E.parse('${BuildDir:-.}/test-results.xml').getroot().find('assembly'); print(f\"{int(a.get('passed'))} passed, {int(a.get('failed'))+int(a.get('errors'))} failed\")"
-    exit $rc ;;
+      "${BuildDir:-tests}/Medical.Tests/bin/Debug/net48/Medical.Tests.dll" -noshadow -noappdomain -xml "${BuildDir:-.}/test-results.xml" "${@:2}" || true
+    python3 -c "import sys, xml.etree.ElementTree as E; a=E.parse('${BuildDir:-.}/test-results.xml').getroot().find('assembly'); f=int(a.get('failed'))+int(a.get('errors')); print(f\"{int(a.get('passed'))} passed, {f} failed\"); sys.exit(1 if f else 0)" ;;
   start)
     dotnet build 002_Medical/Medical.csproj -nologo -v q
     start_postgres

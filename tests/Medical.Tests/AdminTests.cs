@@ -174,7 +174,7 @@ namespace Medical.Tests
             Control<TextBox>("mt_Amount").Text = "120";
             Control<TextBox>("mt_mileage").Text = "5000";
             Click("btn_MaintenanceSave");
-            Assert.Equal("U7", Scalar("SELECT UNIT_CODE FROM MAINTENANCE_UNITDETAIL WHERE INVOICE_NO = 'INV-1'"));
+            Assert.Equal("U7", Scalar("SELECT UNIT_CODE FROM UNIT_REPAIR WHERE INVOICE_NO = 'INV-1'"));
 
             Control<TabControl>("togleSearch").SelectedIndex = 2;
             Control<ComboBox>("tabSearchValue").SelectedItem = "Unit Seven";

@@ -39,17 +39,10 @@ namespace Medical.Tests
             return id;
         }
 
-        /// <summary>CallManagement opened from the main window as its menu item does.</summary>
+        /// <summary>CallManagement opened from the main window's menu.</summary>
         static CallManagement Open(MainForm main)
         {
-            FieldInfo menu = typeof(MainForm).GetField("menuCallManagement", BindingFlags.Instance | BindingFlags.NonPublic);
-            if (menu != null)
-                ((ToolStripMenuItem)menu.GetValue(main)).PerformClick();
-            else
-            {
-                Session session = TestSupport.Field<Session>(main, "session");
-                new CallManagement { MdiParent = main, session = session, connectionString = session.connectionString }.Show();
-            }
+            TestSupport.Field<ToolStripMenuItem>(main, "menuCallManagement").PerformClick();
             return main.MdiChildren.OfType<CallManagement>().Single();
         }
 

@@ -131,30 +131,7 @@ namespace Medical.Tests
 
         static void Menu(MainForm main, string item)
         {
-            if (item == "menuCallManagement") { TestSupport.Field<ToolStripMenuItem>(main, item).PerformClick(); return; }
-            Session session = TestSupport.Field<Session>(main, "session");
-            if (item == "menuDispatchLogSheet")
-            {
-                DispatchLogSheet sheet = new DispatchLogSheet();
-                sheet.session = session;
-                sheet.ShowDialog(main);
-                if (!sheet.isSelected)
-                    return;
-                ReportViewer viewer = new ReportViewer { MdiParent = main, WindowState = FormWindowState.Maximized, connectionString = session.connectionString, session = session };
-                viewer.Show();
-                viewer.DispatchLogSheetReport(sheet.PatientID, sheet.dtp.Value.ToString("yyyyMMdd"), sheet.Text);
-            }
-            else
-            {
-                DenialFilter filter = new DenialFilter();
-                filter.session = session;
-                filter.ShowDialog(main);
-                if (!filter.bSuccess)
-                    return;
-                ReportViewer viewer = new ReportViewer { MdiParent = main, WindowState = FormWindowState.Maximized, connectionString = session.connectionString, session = session };
-                viewer.Show();
-                viewer.CreateReportsForRun(filter.Stage, filter.Text, filter.FromDate, filter.ToDate, "", "", "");
-            }
+            TestSupport.Field<ToolStripMenuItem>(main, item).PerformClick();
         }
 
         /// <summary>The dispatch log sheet from the main menu: the list item of that index picked in its dialog, then OK.</summary>
@@ -207,7 +184,7 @@ namespace Medical.Tests
         }
 
         [Fact]
-        public void TheDenialReportFilterTakesThePatientLocationStageAndDatesAndShowsThatStagesList()
+        public void TheDenialReportFilterTakesThePatientLocationAndStageThenShowsThatStagesList()
         {
             MainForm main = TestSupport.SignIn();
             try
@@ -223,7 +200,6 @@ namespace Medical.Tests
                     patients.SelectedIndex = patients.FindString("Patient" + run);
                     locations.SelectedIndex = locations.FindStringExact("Location" + run);
                     TestSupport.Field<ComboBox>(filter, "cmbStage").SelectedIndex = 1;
-                    Console.Error.WriteLine("DBG [" + patients.Text + "] idx=" + patients.SelectedIndex + " n=" + patients.AutoCompleteCustomSource.Count + " has=" + patients.AutoCompleteCustomSource.Contains(patients.Text.Trim()));
                     TestSupport.Field<Glass.GlassButton>(filter, "cbnOk").PerformClick();
                 }));
 

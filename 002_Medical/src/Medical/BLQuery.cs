@@ -33,7 +33,7 @@ namespace Medical
             }
             catch (Exception ex)
             {
-                ErrorLogger.addNewLogEntry(tableName, "Fetch", ex.GetType().Name, ex.Message + " SQL: " + sql);
+                ErrorLogger.addNewLogEntry("BLQuery", "Fetch", ex.GetType().Name, ex.Message + " SQL: " + sql);
                 return null;
             }
         }

@@ -39,7 +39,7 @@ namespace Medical
             session.CompanyName = company["COMPANYNAME"].ToString();
             session.CompanyAddress = company["ADDRESS"] + ", " + company["CITY"] + ", " + company["STATE"] + " " + company["ZIPCODE"];
             session.Color = company[Config.COLOR].ToString();
-            session.TakenRecordIsModified = "This record was changed by another user while you had it open.";
+            session.TakenRecordIsModified = "The record was modified.";
             session.RecordDeleted = "The record was deleted.";
             session.TakenRecordIsNotDeleted = "The record could not be deleted.";
 
