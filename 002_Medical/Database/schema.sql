@@ -21,8 +21,8 @@ CREATE TABLE ONLINE_USERS (
     LAST_BEAT timestamp
 );
 
--- data-calls: the calls (run reports) of CallManagement's lists with their edit lock, the hold and denial histories,
--- payments and comments of the calls, the old calls entered by hand, and the multi-database sync flag
+-- data-calls: the calls (run reports) of CallManagement's lists with their edit lock, the hold and denial histories
+-- and payments of the calls, the old calls entered by hand, and the multi-database sync flag
 CREATE TABLE RUN_REPORT (
     RUN_ID bigint PRIMARY KEY,
     CALL_NO varchar(50),
@@ -57,12 +57,6 @@ CREATE TABLE DENIAL (
     CALLNUMBER varchar(50),
     DENAIL_REASON varchar(500),
     DENAIL_DATE varchar(50)
-);
-CREATE TABLE CALL_COMMENT (
-    COMMENT_ID bigint PRIMARY KEY,
-    CALLNUMBER varchar(50),
-    COMMENTS varchar(1000),
-    COMMENT_DATE timestamp
 );
 CREATE TABLE CALLPAYMENTINFO (
     CALLNUMBER varchar(50),

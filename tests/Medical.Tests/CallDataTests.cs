@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Medical.Tests
 {
-    /// <summary>The call data classes on the test database: call lists, edit lock, histories, payments, comments, old calls.</summary>
+    /// <summary>The call data classes on the test database: call lists, edit lock, histories, payments, old calls.</summary>
     public class CallDataTests
     {
         static readonly string cs = TestDatabase.ConnectionString;
@@ -121,19 +121,6 @@ namespace Medical.Tests
 
             Assert.Equal(0, Convert.ToInt32(Sql("SELECT COUNT(*) FROM CALLPAYMENTINFO WHERE CALLNUMBER = @p0 AND CHEQUENO = 'Q1'", call)));
             Assert.Equal(1, Convert.ToInt32(Sql("SELECT COUNT(*) FROM CALLPAYMENTINFO WHERE CALLNUMBER = @p0", call)));
-        }
-
-        [Fact]
-        public void TheCommentsOfACallAreListed()
-        {
-            string call = "K" + NewId();
-            Sql("INSERT INTO CALL_COMMENT (COMMENT_ID, CALLNUMBER, COMMENTS, COMMENT_DATE) VALUES (@p0, @p1, 'called back', '2024-03-10'), (@p2, 'other', 'x', '2024-03-10')",
-                NewId(), call, NewId());
-
-            DataTable comments = new a.c { Oc95jJ845 = cs }.ExEm5uIdR("CALLNUMBER", call).Tables[0];
-
-            Assert.Equal(1, comments.Rows.Count);
-            Assert.Equal(new object[] { call, "called back" }, new[] { comments.Rows[0][1], comments.Rows[0][2] });
         }
 
         [Fact]

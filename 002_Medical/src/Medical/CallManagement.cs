@@ -500,11 +500,11 @@ namespace Medical
         {
             try
             {
-                a.c bl_cd = new a.c();
-                bl_cd.Oc95jJ845 = connectionString;
+                DataAccess.InhouseHistory bl_cd = new DataAccess.InhouseHistory();
+                bl_cd.Database = connectionString;
                 DataSet ds = null;
 
-                ds = bl_cd.ExEm5uIdR(b.l("QwBBAEwATABOAFUATQBCAEUAUgA="), id);
+                ds = bl_cd.GetByCallNumber(b.l("QwBBAEwATABOAFUATQBCAEUAUgA="), id);
                 if (ds != null)
                 {
                     if (ds.Tables[0] != null)

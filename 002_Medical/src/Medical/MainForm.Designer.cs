@@ -10,6 +10,9 @@ namespace Medical
         private System.Windows.Forms.ToolStripMenuItem menuCallManagement;
         private System.Windows.Forms.ToolStripMenuItem menuAddPatient;
         private System.Windows.Forms.ToolStripMenuItem menuAdminSettings;
+        private System.Windows.Forms.ToolStripMenuItem menuReports;
+        private System.Windows.Forms.ToolStripMenuItem menuDispatchLogSheet;
+        private System.Windows.Forms.ToolStripMenuItem menuDenialReport;
         private System.Windows.Forms.ToolStripMenuItem menuHelp;
         private System.Windows.Forms.ToolStripMenuItem menuAbout;
 
@@ -23,11 +26,14 @@ namespace Medical
             this.menuCallManagement = new System.Windows.Forms.ToolStripMenuItem();
             this.menuAddPatient = new System.Windows.Forms.ToolStripMenuItem();
             this.menuAdminSettings = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuReports = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDispatchLogSheet = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDenialReport = new System.Windows.Forms.ToolStripMenuItem();
             this.menuHelp = new System.Windows.Forms.ToolStripMenuItem();
             this.menuAbout = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip.SuspendLayout();
             this.SuspendLayout();
-            this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.menuFile, this.menuCalls, this.menuHelp });
+            this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.menuFile, this.menuCalls, this.menuReports, this.menuHelp });
             this.menuFile.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.menuRestore, this.menuExit });
             this.menuFile.Text = "&File";
             this.menuRestore.Text = "&Restore database...";
@@ -42,6 +48,12 @@ namespace Medical
             this.menuAddPatient.Click += new System.EventHandler(this.menuAddPatient_Click);
             this.menuAdminSettings.Text = "&Admin settings";
             this.menuAdminSettings.Click += new System.EventHandler(this.menuAdminSettings_Click);
+            this.menuReports.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.menuDispatchLogSheet, this.menuDenialReport });
+            this.menuReports.Text = "&Reports";
+            this.menuDispatchLogSheet.Text = "&Dispatch log sheet...";
+            this.menuDispatchLogSheet.Click += new System.EventHandler(this.menuDispatchLogSheet_Click);
+            this.menuDenialReport.Text = "D&enial report...";
+            this.menuDenialReport.Click += new System.EventHandler(this.menuDenialReport_Click);
             this.menuHelp.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.menuAbout });
             this.menuHelp.Text = "&Help";
             this.menuAbout.Text = "&About";

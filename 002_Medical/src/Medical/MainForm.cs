@@ -38,6 +38,33 @@ namespace Medical
             ShowChild(new AdminSettings.Admin_Master { session = session, connectionString = session.connectionString });
         }
 
+        private ReportViewer ShowViewer()
+        {
+            ReportViewer viewer = new ReportViewer { WindowState = FormWindowState.Maximized, connectionString = session.connectionString, session = session };
+            ShowChild(viewer);
+            return viewer;
+        }
+
+        private void menuDispatchLogSheet_Click(object sender, EventArgs e)
+        {
+            using (DispatchLogSheet sheet = new DispatchLogSheet { session = session })
+            {
+                sheet.ShowDialog(this);
+                if (sheet.isSelected)
+                    ShowViewer().DispatchLogSheetReport(sheet.PatientID, sheet.dtp.Value.ToString(b.l("eQB5AHkAeQBNAE0AZABkAA==")), sheet.Text);
+            }
+        }
+
+        private void menuDenialReport_Click(object sender, EventArgs e)
+        {
+            using (DenialFilter filter = new DenialFilter { session = session })
+            {
+                filter.ShowDialog(this);
+                if (filter.bSuccess)
+                    ShowViewer().CreateReportsForRun(filter.Stage, filter.Text, filter.FromDate, filter.ToDate, "", "", "");
+            }
+        }
+
         private void menuAbout_Click(object sender, EventArgs e)
         {
             using (frmAboutEndoScope about = new frmAboutEndoScope())
