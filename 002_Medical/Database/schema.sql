@@ -29,6 +29,7 @@ CREATE TABLE RUN_REPORT (
     PATIENT_ID bigint,
     UNIT_ID varchar(50),
     RUN_DATE date,
+    TRANSFER_DATE timestamp,
     TRANS_TYPE varchar(50),
     CALL_TYPE varchar(50),
     TOTAL_MILES real,
@@ -103,7 +104,51 @@ CREATE TABLE PATIENT_MASTER (
     ATTACH_FORFACESHEET bytea,
     FILENAME varchar(100),
     CREATION_DATE varchar(20),
-    CREATEDBY varchar(50)
+    CREATEDBY varchar(50),
+    Name varchar(100),
+    PHONE_NO varchar(100),
+    Note varchar(500),
+    NoteView varchar(100),
+    PATIENT_REGISTRATION_DATE varchar(100),
+    DOB varchar(100),
+    SEX varchar(100),
+    SSC varchar(100),
+    PICKUP_NAME varchar(100),
+    PICKUP_ADDRESS varchar(500),
+    PICKUP_CITY varchar(100),
+    PICKUP_STATE varchar(100),
+    PICKUP_ZIP varchar(100),
+    RACE varchar(100),
+    PICKUP_DAY varchar(100),
+    PICKUP_TIME varchar(100),
+    RETURN_TIME varchar(100),
+    TOTAL_MILES varchar(100),
+    MEDICARE_PHONE varchar(100),
+    MEDICATE_PHONE varchar(100),
+    FACILITY_NAME varchar(100),
+    FACILITY_ADDRESS varchar(500),
+    FACILITY_CITY varchar(100),
+    FACILITY_STATE varchar(100),
+    FACILITY_ZIP varchar(100),
+    FACILITY_PHONE varchar(100),
+    PHYSICIAN_NAME varchar(100),
+    PHYSICIAN_ADDRESS varchar(500),
+    PHYSICIAN_CITY varchar(100),
+    PHYSICIAN_PHONE varchar(100),
+    NAME_RP1 varchar(100),
+    RELATIONSHIP_RP1 varchar(100),
+    PHONE_RP1 varchar(100),
+    CELL_RP1 varchar(100),
+    NAME_RP2 varchar(100),
+    RELATIONSHIP_RP2 varchar(100),
+    PHONE_RP2 varchar(100),
+    CELL_RP2 varchar(100),
+    NAME_RP3 varchar(100),
+    RELATIONSHIP_RP3 varchar(100),
+    PHONE_RP3 varchar(100),
+    CELL_RP3 varchar(100),
+    MEDICAL_HISTORY varchar(500),
+    MEDI_NECESSITY_TRAN varchar(500)
 );
 CREATE TABLE ADDRESS (
     ADDRESSID bigint PRIMARY KEY,
@@ -128,13 +173,22 @@ CREATE TABLE INSURANCE_COMPANY (
     CO_ID bigint PRIMARY KEY,
     CO_NAME varchar(100),
     EDITMODE integer NOT NULL DEFAULT 0,
-    REVISEDBY varchar(50)
+    REVISEDBY varchar(50),
+    CO_ADDRESS varchar(200)
 );
 CREATE TABLE LOCATION (
     LOCATION_ID bigint PRIMARY KEY,
     LOCATION_NAME varchar(100),
     EDITMODE integer NOT NULL DEFAULT 0,
-    REVISEDBY varchar(50)
+    REVISEDBY varchar(50),
+    LOCATION_ADDRESS varchar(200),
+    LOCATION_CITY varchar(50),
+    LOCATION_STATE varchar(50),
+    LOCATION_ZIPCODE varchar(20),
+    LOCATION_PHONE varchar(20),
+    BILL varchar(10),
+    Note varchar(500),
+    NoteView varchar(10)
 );
 CREATE TABLE CALLTYPE (
     CALL_ID bigint PRIMARY KEY,
@@ -249,59 +303,6 @@ CREATE TABLE INHOUSE_HISTORY (
     CREATION_DATE varchar(20),
     CREATEDBY varchar(50)
 );
-
--- admin: the locations' details and the insurance companies' address that Admin_Master lists and saves
-ALTER TABLE LOCATION ADD COLUMN LOCATION_ADDRESS varchar(200), ADD COLUMN LOCATION_CITY varchar(50), ADD COLUMN LOCATION_STATE varchar(50),
-    ADD COLUMN LOCATION_ZIPCODE varchar(20), ADD COLUMN LOCATION_PHONE varchar(20), ADD COLUMN BILL varchar(10), ADD COLUMN Note varchar(500),
-    ADD COLUMN NoteView varchar(10);
-ALTER TABLE INSURANCE_COMPANY ADD COLUMN CO_ADDRESS varchar(200);
-
--- patient: the patient's own columns that Add_Patient writes and reads back in edit mode (names as its edit mode reads them)
-ALTER TABLE PATIENT_MASTER
-    ADD Name varchar(100),
-    ADD PHONE_NO varchar(100),
-    ADD Note varchar(500),
-    ADD NoteView varchar(100),
-    ADD PATIENT_REGISTRATION_DATE varchar(100),
-    ADD DOB varchar(100),
-    ADD SEX varchar(100),
-    ADD SSC varchar(100),
-    ADD PICKUP_NAME varchar(100),
-    ADD PICKUP_ADDRESS varchar(500),
-    ADD PICKUP_CITY varchar(100),
-    ADD PICKUP_STATE varchar(100),
-    ADD PICKUP_ZIP varchar(100),
-    ADD RACE varchar(100),
-    ADD PICKUP_DAY varchar(100),
-    ADD PICKUP_TIME varchar(100),
-    ADD RETURN_TIME varchar(100),
-    ADD TOTAL_MILES varchar(100),
-    ADD MEDICARE_PHONE varchar(100),
-    ADD MEDICATE_PHONE varchar(100),
-    ADD FACILITY_NAME varchar(100),
-    ADD FACILITY_ADDRESS varchar(500),
-    ADD FACILITY_CITY varchar(100),
-    ADD FACILITY_STATE varchar(100),
-    ADD FACILITY_ZIP varchar(100),
-    ADD FACILITY_PHONE varchar(100),
-    ADD PHYSICIAN_NAME varchar(100),
-    ADD PHYSICIAN_ADDRESS varchar(500),
-    ADD PHYSICIAN_CITY varchar(100),
-    ADD PHYSICIAN_PHONE varchar(100),
-    ADD NAME_RP1 varchar(100),
-    ADD RELATIONSHIP_RP1 varchar(100),
-    ADD PHONE_RP1 varchar(100),
-    ADD CELL_RP1 varchar(100),
-    ADD NAME_RP2 varchar(100),
-    ADD RELATIONSHIP_RP2 varchar(100),
-    ADD PHONE_RP2 varchar(100),
-    ADD CELL_RP2 varchar(100),
-    ADD NAME_RP3 varchar(100),
-    ADD RELATIONSHIP_RP3 varchar(100),
-    ADD PHONE_RP3 varchar(100),
-    ADD CELL_RP3 varchar(100),
-    ADD MEDICAL_HISTORY varchar(500),
-    ADD MEDI_NECESSITY_TRAN varchar(500);
 
 -- callmanagement: the files attached to the calls, which CallManagement lists and opens
 CREATE TABLE RUN_ATTACHMENT (
