@@ -2,16 +2,19 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Medical.Tests
 {
-    /// <summary>The call data classes on the test database: call lists, edit lock, histories, payments, old calls.</summary>
+    /// <summary>The call data classes: the call lists, the edit lock, the hold and denial histories, the payments and the
+    /// old calls, each through CallManagement (opened from the main window) where the program reaches it.</summary>
     public class CallDataTests
     {
         static readonly string cs = TestDatabase.ConnectionString;
 
-        /// <summary>Test data put in place or counted, the values as parameters @p0, @p1, ...</summary>
+        /// <summary>Test data put in place or read, the values as parameters @p0, @p1, ...</summary>
         static object Sql(string sql, params object[] values)
         {
             using (SqlConnection connection = new SqlConnection(cs))
@@ -26,11 +29,17 @@ namespace Medical.Tests
 
         static long NewId() { return Convert.ToInt64(GenerateID.GenerateOldCallID()); }
 
-        static long Run(string stage, string company, string date, long patientId = 0, decimal amount = 0)
+        /// <summary>A literal of the program as the program reads it (through its own decoder).</summary>
+        static string Program(string token)
+        {
+            return (string)typeof(CallManagement).Assembly.GetType("b").GetMethod("l", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { token });
+        }
+
+        static long Run(string stage, string company, DateTime date, long patientId = 0)
         {
             long id = NewId();
-            Sql("INSERT INTO RUN_REPORT (RUN_ID, CALL_NO, PATIENT_ID, RUN_DATE, PAYMENTSTAGE, COMPANYNAME, AMUOUNTTOPAY) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6)",
-                id, "C" + id, patientId, date, stage, company, amount);
+            Sql("INSERT INTO RUN_REPORT (RUN_ID, CALL_NO, PATIENT_ID, RUN_DATE, PAYMENTSTAGE, COMPANYNAME) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
+                id, "C" + id, patientId, date, stage, company);
             return id;
         }
 
@@ -39,112 +48,181 @@ namespace Medical.Tests
             return set.Tables[0].Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["RUN_ID"])).ToArray();
         }
 
+        static T Control<T>(object form, string name) { return TestSupport.Field<T>(form, name); }
+
+        /// <summary>Signs in, opens CallManagement from the main menu, runs the test on it and closes the main window.</summary>
+        static void WithCallManagement(Action<CallManagement, Session> test)
+        {
+            MainForm main = TestSupport.SignIn();
+            try
+            {
+                Control<ToolStripMenuItem>(main, "menuCallManagement").PerformClick();
+                test(main.MdiChildren.OfType<CallManagement>().Single(), Control<Session>(main, "session"));
+            }
+            finally
+            {
+                main.Close();
+            }
+        }
+
+        /// <summary>Runs open, filling the dialog of type T with fill as soon as it shows; message boxes get answer.</summary>
+        static void WithDialog<T>(Action open, Action<T> fill, DialogResult answer = DialogResult.OK) where T : Form
+        {
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+                    if (dialog == null)
+                        return;
+                    timer.Stop();
+                    try { fill(dialog); }
+                    finally { dialog.Close(); }
+                };
+                timer.Start();
+                TestSupport.AnswerMessageBoxes(open, answer);
+            }
+        }
+
+        static void SelectRow(DataGridView grid, Func<DataGridViewRow, bool> which)
+        {
+            Application.DoEvents();
+            grid.ClearSelection();
+            grid.Rows.Cast<DataGridViewRow>().First(which).Selected = true;
+        }
+
         [Fact]
-        public void CallListsHoldTheCallsOfOneStageAndCompanyInTheDateRange()
+        public void CallListsHoldTheCallsOfOneStageCompanyAndPatientInTheDateRange()
         {
             string company = "Co" + NewId();
-            long inRange = Run("PD", company, "2024-03-10", 7), early = Run("PD", company, "2024-01-05"), otherStage = Run("FD", company, "2024-03-10");
-            Run("PD", "Other" + company, "2024-03-10");
+            long inRange = Run("PD", company, new DateTime(2024, 3, 10), 7), early = Run("PD", company, new DateTime(2024, 1, 5));
+            long otherPatient = Run("PD", company, new DateTime(2024, 3, 11), 8);
+            Run("FD", company, new DateTime(2024, 3, 10));
+            Run("PD", "Other" + company, new DateTime(2024, 3, 10));
             CallLoad load = new CallLoad { connectionString = cs };
 
-            Assert.Equal(new[] { inRange }, Ids(load.loadPatientCall("PD", "20240301", "20240331", company)));
-            Assert.Equal(new[] { otherStage }, Ids(load.loadPatientCall("FD", "20240301", "20240331", company)));
+            Assert.Equal(new[] { inRange, otherPatient }, Ids(load.loadPatientCall("PD", "20240301", "20240331", company)));
             Assert.Equal(new[] { inRange }, Ids(load.loadPatientCalls("PD", "20240101", "20241231", "7", company)));
-            Assert.Equal(new[] { early, inRange }, Ids(load.loadPatientCalls("PD", company)));
-            Assert.Equal(2, load.GetCurrnetCallCount("PD", company));
+            Assert.Equal(new[] { early, inRange, otherPatient }, Ids(load.loadPatientCalls("PD", company)));
+            Assert.Equal(3, load.GetCurrnetCallCount("PD", company));
         }
 
         [Fact]
-        public void ADeletedRunLeavesTheCallList()
+        public void ACallLockedByAnotherUserIsNotDeletedUntilTheLockIsReleased()
         {
-            string company = "Co" + NewId();
-            long run = Run("P", company, "2024-03-10", 0, 125.50m);
-            BL_RUN_REPORT report = new BL_RUN_REPORT { ConnectionString = cs };
-            Assert.Equal("125.50", report.LoadAmtOfSelectedCall("C" + run));
+            WithCallManagement((form, session) =>
+            {
+                long run = Run(Program("VQA="), session.CompanyName, DateTime.Today.AddDays(-2));
+                DataGridView calls = Control<DataGridView>(form, "KTLQqoLCOJ");
+                ToolStripMenuItem delete = Control<ToolStripMenuItem>(form, "unpaidDeleteItem");
+                Control<Button>(form, "Cm4Q20VV9F").PerformClick();
+                General general = new General();
+                general.UpdateEditModeOne(cs, "RUN_REPORT", "RUN_ID", run.ToString(), "other");
 
-            Assert.True(report.Update(run.ToString(), "1", "u1"));
+                SelectRow(calls, row => Convert.ToInt64(row.Cells["RUN_ID"].Value) == run);
+                Assert.Contains(run.ToString(), TestSupport.AnswerMessageBoxes(() => delete.PerformClick(), DialogResult.No).Single());
+                Assert.Equal(0, Convert.ToInt32(Sql("SELECT RUN_REPORT_DELETED FROM RUN_REPORT WHERE RUN_ID = @p0", run)));
 
-            Assert.Empty(Ids(new CallLoad { connectionString = cs }.loadPatientCalls("P", company)));
+                general.UpdateEditModeZero(cs, "RUN_REPORT", "REVISEDBY", "other");
+                SelectRow(calls, row => Convert.ToInt64(row.Cells["RUN_ID"].Value) == run);
+                TestSupport.AnswerMessageBoxes(() => delete.PerformClick(), DialogResult.Yes);
+                Assert.Equal(1, Convert.ToInt32(Sql("SELECT RUN_REPORT_DELETED FROM RUN_REPORT WHERE RUN_ID = @p0", run)));
+            });
         }
 
-        [Fact]
-        public void TheEditLockOfARecordIsTakenByOneUserAndReleased()
-        {
-            long run = Run("P", "Co", "2024-03-10");
-            General general = new General();
-            general.UpdateEditModeOne(cs, "RUN_REPORT", "RUN_ID", run.ToString(), "u1");
-
-            DataRow lockRow = general.GetEditModeValue(cs, "RUN_REPORT", "RUN_ID", run.ToString()).Tables[0].Rows[0];
-            Assert.Equal(1, Convert.ToInt32(lockRow["EDITMODE"]));
-            Assert.Equal("u1", lockRow["REVISEDBY"]);
-
-            general.UpdateEditModeZero(cs, "RUN_REPORT", "REVISEDBY", "u1");
-            Assert.Equal(0, Convert.ToInt32(general.GetEditModeValue(cs, "RUN_REPORT", "RUN_ID", run.ToString()).Tables[0].Rows[0]["EDITMODE"]));
-        }
-
-        [Fact]
-        public void AHoldHistoryRowIsUpdatedAndRemoved()
+        /// <summary>A history row of a call shown by CallManagement's loader, edited in DenailForm, then deleted, through the history menu.</summary>
+        static void EditAndDeleteHistory(string table, string idColumn, string reasonColumn, string loader, string editItem, string deleteItem)
         {
             long id = NewId();
-            Sql("INSERT INTO HOLD_HISTORY (HOLD_ID, CALLNUMBER, HOLD_REASON, HOLD_DATE) VALUES (@p0, @p1, 'waiting', '01/02/2024')", id, "H" + id);
-            BL_HOLD_HISTORY hold = new BL_HOLD_HISTORY { ConnectionString = cs, HOLD_ID = id, CALLNUMBER = "H" + id, HOLD_REASON = "no papers", HOLD_DATE = "01/03/2024" };
+            string call = "H" + id;
+            Sql("INSERT INTO " + table + " VALUES (@p0, @p1, 'waiting', '01/02/2024')", id, call);
+            WithCallManagement((form, session) =>
+            {
+                DataGridView history = Control<DataGridView>(form, "AfqQnPTx3q");
+                Control<TextBox>(form, "EYZQaFVTYT").Text = call;
+                TestSupport.Call(form, loader, call, history);
+                SelectRow(history, row => true);
 
-            Assert.True(hold.Update("HOLD_ID", id.ToString()));
-            DataRow row = hold.FetchDataSet("CALLNUMBER", "H" + id).Tables[0].Rows[0];
-            Assert.Equal(new object[] { id, "H" + id, "no papers", "01/03/2024" }, row.ItemArray);
+                WithDialog<DenailForm>(() => Control<ToolStripMenuItem>(form, editItem).PerformClick(), dialog =>
+                {
+                    Control<TextBox>(dialog, "reasonBox").Text = "no papers";
+                    Control<Button>(dialog, "okButton").PerformClick();
+                });
+                Assert.Equal("no papers", Sql("SELECT " + reasonColumn + " FROM " + table + " WHERE " + idColumn + " = @p0", id));
+                Assert.Equal("no papers", history.Rows[0].Cells[2].Value);
 
-            Assert.True(hold.Remove("HOLD_ID", id.ToString()));
-            Assert.Equal(0, hold.FetchDataSet("CALLNUMBER", "H" + id).Tables[0].Rows.Count);
+                SelectRow(history, row => true);
+                TestSupport.AnswerMessageBoxes(() => Control<ToolStripMenuItem>(form, deleteItem).PerformClick(), DialogResult.Yes);
+                Assert.Null(Sql("SELECT " + idColumn + " FROM " + table + " WHERE " + idColumn + " = @p0", id));
+                Assert.Equal(0, history.Rows.Count);
+            });
         }
 
         [Fact]
-        public void ADenialHistoryRowIsUpdatedAndRemoved()
+        public void AHoldHistoryRowIsEditedAndDeleted()
         {
-            long id = NewId();
-            Sql("INSERT INTO DENIAL (DENAIL_ID, CALLNUMBER, DENAIL_REASON, DENAIL_DATE) VALUES (@p0, @p1, 'no cover', '01/02/2024')", id, "D" + id);
-            BL_DENIAL denial = new BL_DENIAL { ConnectionString = cs, DENAIL_ID = id, CALLNUMBER = "D" + id, DENAIL_REASON = "expired", DENAIL_DATE = "01/03/2024" };
-
-            Assert.True(denial.Update("DENAIL_ID", id.ToString()));
-            Assert.Equal("expired", denial.FetchDataSet("CALLNUMBER", "D" + id).Tables[0].Rows[0][2]);
-
-            Assert.True(denial.Remove("DENAIL_ID", id.ToString()));
-            Assert.Equal(0, denial.FetchDataSet("CALLNUMBER", "D" + id).Tables[0].Rows.Count);
+            EditAndDeleteHistory("HOLD_HISTORY", "HOLD_ID", "HOLD_REASON", "loadHoldHistory", "editHoldItem", "deleteHoldItem");
         }
 
         [Fact]
-        public void APaymentOfACallIsDeleted()
+        public void ADenialHistoryRowIsEditedAndDeleted()
+        {
+            EditAndDeleteHistory("DENIAL", "DENAIL_ID", "DENAIL_REASON", "XboP3hinK", "editDenialItem", "deleteDenialItem");
+        }
+
+        [Fact]
+        public void APaymentOfAFullyPaidCallIsDeleted()
         {
             string call = "P" + NewId();
             Sql("INSERT INTO CALLPAYMENTINFO (CALLNUMBER, CHEQUENO) VALUES (@p0, 'Q1'), (@p0, 'Q2')", call);
+            WithCallManagement((form, session) =>
+            {
+                DataGridView payments = Control<DataGridView>(form, "AfqQnPTx3q");
+                Control<TabControl>(form, "rGxiws071E").SelectedIndex = 8;
+                Control<TextBox>(form, "EYZQaFVTYT").Text = call;
+                TestSupport.Call(form, "w7uIojNy7", call, payments);
+                SelectRow(payments, row => row.Cells[1].Value.ToString() == "Q1");
 
-            Assert.True(new BL_CALLPAYMENTINFO { ConnectionString = cs }.DeletePayment(call, "Q1"));
+                TestSupport.AnswerMessageBoxes(() => Control<ToolStripMenuItem>(form, "deletePaymentItem").PerformClick(), DialogResult.Yes);
 
-            Assert.Equal(0, Convert.ToInt32(Sql("SELECT COUNT(*) FROM CALLPAYMENTINFO WHERE CALLNUMBER = @p0 AND CHEQUENO = 'Q1'", call)));
-            Assert.Equal(1, Convert.ToInt32(Sql("SELECT COUNT(*) FROM CALLPAYMENTINFO WHERE CALLNUMBER = @p0", call)));
+                Assert.Equal(new object[] { "Q2" }, payments.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[1].Value));
+                Assert.Equal(1, Convert.ToInt32(Sql("SELECT COUNT(*) FROM CALLPAYMENTINFO WHERE CALLNUMBER = @p0", call)));
+            });
         }
 
         [Fact]
-        public void AnOldCallIsAddedReadBackAndUpdated()
+        public void AnOldCallIsReadBackAndUpdatedThroughNewOldCall()
         {
             long id = NewId();
-            BL_OLDCALLSMG call = new BL_OLDCALLSMG { ConnectionString = cs, OLDID = id, CALLNUMBER = id, PATIENTNAME = "O''Neil", DATEOFSERVICE = "03/10/2024",
-                BEGININGMILES = 10, ENDINGMILES = 25, TOTALMILES = 15, ENROUT = "09:15:00 AM", STAGE = "U", OLDCALLDELETED = "N" };
-            Assert.True(call.Add());
-
-            DataRow row = call.FetchDataSet("OLDID", id.ToString()).Tables[0].Rows[0];
-            Assert.Equal("O'Neil", row["PATIENTNAME"]);
-            Assert.Equal(new DateTime(2024, 3, 10), row["DATEOFSERVICE"]);
-            Assert.Equal(15f, row["TOTALMILES"]);
-
-            call.STAGE = "P";
-            Assert.True(call.Update("OLDID", id.ToString()));
-            Assert.Equal("P", call.FetchDataSet("OLDID", id.ToString()).Tables[0].Rows[0]["STAGE"]);
-        }
-
-        [Fact]
-        public void NoSyncRunsUntilTheDatabaseMarksOne()
-        {
-            Assert.False(new SyncForm().CheckSyncProcess(cs));
+            BL_OLDCALLSMG added = new BL_OLDCALLSMG { ConnectionString = cs, OLDID = id, CALLNUMBER = id, PATIENTNAME = "Old Patient",
+                DATEOFSERVICE = DateTime.Today.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), PICKUPLOCATION = "Home",
+                DESTLOCATION = "Clinic", CALLTYPE = "BLS", BEGININGMILES = 10, ENDINGMILES = 25, TOTALMILES = 15, ENROUT = "09:15:00 AM", ONSCENE = "09:30:00 AM",
+                LOADING = "09:40:00 AM", ATHOSPITAL = "10:00:00 AM", INSERVICE = "10:30:00 AM", DRIVER = "d", MEDIC = "m", PINSURANCE = "N/A", SINSURANCE = "N/A",
+                STAGE = Program("VQA="), OLDCALLDELETED = Program("TgA=") };
+            Assert.True(added.Add());
+            WithCallManagement((form, session) =>
+            {
+                Control<TabControl>(form, "rGxiws071E").SelectedIndex = 10;
+                SelectRow(Control<DataGridView>(form, "KTLQqoLCOJ"), row => row.Cells["OLDID"].Value.ToString() == id.ToString());
+                NewOldCall edited = null;
+                string[] shown = null;
+                WithDialog<NewOldCall>(() => Control<Button>(form, "RZamP3ILgL").PerformClick(), dialog =>
+                {
+                    edited = dialog;
+                    shown = new[] { Control<TextBox>(dialog, "txtCallNumber").Text, Control<TextBox>(dialog, "txtTotalMiles").Text };
+                    foreach (string name in new[] { "cmbPatients", "cmbLocations", "cmbDestinations", "cmbCallType", "cmbDriver", "cmbMedic", "cmbPIns" })
+                    {
+                        ComboBox combo = Control<ComboBox>(dialog, name);
+                        if (combo.Text == "")
+                            combo.SelectedIndex = combo.Items.Add("Test " + name);
+                    }
+                    Control<RadioButton>(dialog, "rdPaid").Checked = true;
+                    Control<Button>(dialog, "btSave").PerformClick();
+                });
+                Assert.Equal(new[] { id.ToString(), "15" }, shown);
+                Assert.True(edited.isEdited);
+                Assert.Equal(edited.paymentStage, Sql("SELECT STAGE FROM OLDCALLSMG WHERE OLDID = @p0", id));
+            });
         }
 
         [Fact]

@@ -15,7 +15,7 @@ namespace Medical
         {
             return "SELECT " + Run_Constants.RUN_ID + ", CALL_NO, " + Run_Constants.PATIENT_ID
                 + ", (SELECT NAME FROM PATIENT_MASTER WHERE PATIENT_MASTER.PATIENT_ID = RUN_REPORT.PATIENT_ID) AS '" + b.l("UABBAFQASQBFAE4AVABfAE4AQQBNAEUA") + "', "
-                + Run_Constants.UNIT_ID + " AS '" + b.l("VQBOAEkAVAAgAE4ATwA=") + "', " + Run_Constants.RUN_DATE + ", "
+                + Run_Constants.UNIT_ID + " AS '" + b.l("VQBOAEkAVAAgAE4ATwA=") + "', " + Run_Constants.RUN_DATE + ", TRANSFER_DATE, "
                 + Run_Constants.TRANS_TYPE + ", " + Run_Constants.TOTAL_MILES + ", " + Run_Constants.MEDIC + ", " + Run_Constants.DRIVER + ", "
                 + Run_Constants.PAYMENTSTAGE + ", " + Run_Constants.STATUS + ", " + Run_Constants.USERID
                 + " FROM RUN_REPORT WHERE " + Run_Constants.PAYMENTSTAGE + " = @p0 AND " + Run_Constants.COMPANYNAME + " = @p1 AND "

@@ -33,7 +33,7 @@ namespace Medical
         {
             DataRow employee = new BL_EMPLOYEE_MASTER { ConnectionString = session.connectionString }.FetchDataSet().Tables[0]
                 .Select().First(row => row[EMPLOYEE_Constants.LOGIN_NAME].ToString() == session.LoginName);
-            session.userCode = employee[EMPLOYEE_Constants.EMP_ID].ToString();
+            session.userCode = employee[EMPLOYEE_Constants.LOGIN_NAME].ToString();
             session.level = employee[EMPLOYEE_Constants.EMPLOYEE_LEVEL].ToString();
             DataRow company = new BL_COMPANYINFO { ConnectionString = session.connectionString }.FetchDataSet().Tables[0].Rows[0];
             session.CompanyName = company["COMPANYNAME"].ToString();
