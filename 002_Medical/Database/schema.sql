@@ -1,7 +1,7 @@
 -- The program's database in its plainest PostgreSQL form: the tables and columns its own SQL reads and writes,
 -- reached through the SQL Server stand-in (stubs/SqlServer). Loaded by ./run.sh into a new database.
 
--- start: the rights of each employee group (one column a right) and the signed-in users kept alive by the heartbeat
+-- The rights of each employee group (one column a right) and the signed-in users kept alive by the heartbeat
 CREATE TABLE EMPLOYEE_GROUP (
     GROUPNAME varchar(50) PRIMARY KEY,
     Add_Employee boolean NOT NULL DEFAULT false, Add_Insurance_Company boolean NOT NULL DEFAULT false,
@@ -21,7 +21,7 @@ CREATE TABLE ONLINE_USERS (
     LAST_BEAT timestamp
 );
 
--- data-calls: the calls (run reports) of CallManagement's lists with their edit lock, the hold and denial histories
+-- The calls (run reports) of CallManagement's lists with their edit lock, the hold and denial histories
 -- and payments of the calls, the old calls entered by hand, and the multi-database sync flag
 CREATE TABLE RUN_REPORT (
     RUN_ID bigint PRIMARY KEY,
@@ -94,7 +94,7 @@ CREATE TABLE SYNCPROCESS (
     RUNNING integer NOT NULL DEFAULT 0
 );
 
--- data-patient: the patients with their addresses and insurances, the insurance companies, locations, call types,
+-- The patients with their addresses and insurances, the insurance companies, locations, call types,
 -- employees and their signatures, the units with their repairs and services, the lifetime signature forms,
 -- the company's details and the in-house history of the calls
 CREATE TABLE PATIENT_MASTER (
@@ -304,7 +304,7 @@ CREATE TABLE INHOUSE_HISTORY (
     CREATEDBY varchar(50)
 );
 
--- callmanagement: the files attached to the calls, which CallManagement lists and opens
+-- The files attached to the calls, which CallManagement lists and opens
 CREATE TABLE RUN_ATTACHMENT (
     ATTACHID bigint PRIMARY KEY,
     CALL_NO varchar(50),
@@ -314,7 +314,7 @@ CREATE TABLE RUN_ATTACHMENT (
     CREATEDBY varchar(50)
 );
 
--- seed: what a first run needs, one company and one employee (login admin, password admin) whose group has every right
+-- What a first run needs, one company and one employee (login admin, password admin) whose group has every right
 INSERT INTO COMPANYINFO (COMPANYNAME, ADDRESS, CITY, STATE, ZIPCODE, PHONE, COLOR)
     VALUES ('Medical Transport', '1 Main Street', 'Springfield', 'IL', '62701', '217-555-0100', '-16777216');
 INSERT INTO EMPLOYEE_GROUP VALUES ('ADMIN', true, true, true, true, true, true, true, true, true, true, true, true, true,
