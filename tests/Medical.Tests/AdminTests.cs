@@ -32,16 +32,6 @@ namespace Medical.Tests
             return TestSupport.Field<T>(form, name);
         }
 
-        private static object Scalar(string sql)
-        {
-            using (SqlConnection connection = new SqlConnection(TestDatabase.ConnectionString))
-            using (SqlCommand command = new SqlCommand(sql, connection))
-            {
-                connection.Open();
-                return command.ExecuteScalar();
-            }
-        }
-
         private void Menu(string button)
         {
             Control<Button>(button).PerformClick();
@@ -80,29 +70,29 @@ namespace Medical.Tests
             Control<TextBox>("dq").Text = "1 Main St";
             Control<CheckBox>("GjRK5nuVwS").Checked = true;
             Click("du");
-            Assert.Equal("1 Main St", Scalar("SELECT LOCATION_ADDRESS FROM LOCATION WHERE LOCATION_NAME = 'North Clinic'"));
-            Assert.Equal("1", Scalar("SELECT BILL FROM LOCATION WHERE LOCATION_NAME = 'North Clinic'"));
+            Assert.Equal("1 Main St", TestSupport.Sql("SELECT LOCATION_ADDRESS FROM LOCATION WHERE LOCATION_NAME = 'North Clinic'"));
+            Assert.Equal("1", TestSupport.Sql("SELECT BILL FROM LOCATION WHERE LOCATION_NAME = 'North Clinic'"));
 
-            Scalar("INSERT INTO RUN_REPORT (RUN_ID, ORIGINAL_NAME) VALUES (9001, 'North Clinic')");
+            TestSupport.Sql("INSERT INTO RUN_REPORT (RUN_ID, ORIGINAL_NAME) VALUES (9001, 'North Clinic')");
             Assert.Equal(1, DeleteLocation("North Clinic", DialogResult.Yes));
-            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM LOCATION WHERE LOCATION_NAME = 'North Clinic'")));
+            Assert.Equal(1, Convert.ToInt32(TestSupport.Sql("SELECT COUNT(*) FROM LOCATION WHERE LOCATION_NAME = 'North Clinic'")));
 
-            Scalar("DELETE FROM RUN_REPORT WHERE RUN_ID = 9001");
+            TestSupport.Sql("DELETE FROM RUN_REPORT WHERE RUN_ID = 9001");
             DeleteLocation("North Clinic", DialogResult.Yes);
-            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM LOCATION WHERE LOCATION_NAME = 'North Clinic'")));
+            Assert.Equal(0, Convert.ToInt32(TestSupport.Sql("SELECT COUNT(*) FROM LOCATION WHERE LOCATION_NAME = 'North Clinic'")));
         }
 
         [Fact]
         public void RefusesToEditALocationAnotherUserHolds()
         {
-            Scalar("INSERT INTO LOCATION (LOCATION_ID, LOCATION_NAME, EDITMODE, REVISEDBY) VALUES (9002, 'Held Place', 1, 'someone else')");
+            TestSupport.Sql("INSERT INTO LOCATION (LOCATION_ID, LOCATION_NAME, EDITMODE, REVISEDBY) VALUES (9002, 'Held Place', 1, 'someone else')");
             Menu("btnMenuLocation");
             string addText = Control<Button>("du").Text;
             DataGridView grid = Control<DataGridView>("mayb2D7EHs");
             int row = Select(grid, "Held Place");
             Assert.Single(TestSupport.AnswerMessageBoxes(() => TestSupport.Call(form, "OnLocationGridDoubleClick", grid, new DataGridViewCellEventArgs(1, row))));
             Assert.Equal(addText, Control<Button>("du").Text);
-            Assert.Equal("someone else", Scalar("SELECT REVISEDBY FROM LOCATION WHERE LOCATION_ID = 9002"));
+            Assert.Equal("someone else", TestSupport.Sql("SELECT REVISEDBY FROM LOCATION WHERE LOCATION_ID = 9002"));
         }
 
         [Fact]
@@ -131,8 +121,8 @@ namespace Medical.Tests
             Assert.NotNull(Control<PictureBox>("oKSp9Rrsey").Image);
             Click("nmup4bMIil");
 
-            Assert.Equal("JOHN", Scalar("SELECT FIRST_NAME FROM EMPLOYEE_MASTER WHERE LOGIN_NAME = 'jdoe'"));
-            byte[] sign = (byte[])Scalar("SELECT EMP_SIGN FROM EMPLOYEE_SIGN WHERE LOGIN_NAME = 'jdoe'");
+            Assert.Equal("JOHN", TestSupport.Sql("SELECT FIRST_NAME FROM EMPLOYEE_MASTER WHERE LOGIN_NAME = 'jdoe'"));
+            byte[] sign = (byte[])TestSupport.Sql("SELECT EMP_SIGN FROM EMPLOYEE_SIGN WHERE LOGIN_NAME = 'jdoe'");
             Assert.Equal(new byte[] { 0xFF, 0xD8 }, sign.Take(2));
             Assert.Contains(Control<DataGridView>("bm").Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[1].Value) == "jdoe");
         }
@@ -146,7 +136,7 @@ namespace Medical.Tests
             int row = Select(grid, TestSupport.Login);
             TestSupport.Call(form, "OnEmployeeGridDoubleClick", grid, new DataGridViewCellEventArgs(1, row));
             Assert.Equal(addText, Control<Button>("nmup4bMIil").Text);
-            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT EDITMODE FROM EMPLOYEE_MASTER WHERE LOGIN_NAME = '" + TestSupport.Login + "'")));
+            Assert.Equal(0, Convert.ToInt32(TestSupport.Sql("SELECT EDITMODE FROM EMPLOYEE_MASTER WHERE LOGIN_NAME = '" + TestSupport.Login + "'")));
         }
 
         [Fact]
@@ -156,17 +146,17 @@ namespace Medical.Tests
             Control<TextBox>("jgCtnwTRWr").Text = "Acme Health";
             Control<TextBox>("NFZtmtXCaN").Text = "2 Side St";
             Click("GTRX0CKlnC");
-            Assert.Equal("2 Side St", Scalar("SELECT CO_ADDRESS FROM INSURANCE_COMPANY WHERE CO_NAME = 'Acme Health'"));
+            Assert.Equal("2 Side St", TestSupport.Sql("SELECT CO_ADDRESS FROM INSURANCE_COMPANY WHERE CO_NAME = 'Acme Health'"));
 
             Select(Control<DataGridView>("FsMtYdMBrl"), "Acme Health");
             Click("btnInsuDelete", DialogResult.Yes);
-            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM INSURANCE_COMPANY WHERE CO_NAME = 'Acme Health'")));
+            Assert.Equal(0, Convert.ToInt32(TestSupport.Sql("SELECT COUNT(*) FROM INSURANCE_COMPANY WHERE CO_NAME = 'Acme Health'")));
         }
 
         [Fact]
         public void AddsAUnitDetailAndAServiceRecord()
         {
-            Scalar("INSERT INTO UNIT_DETAILS (UNIT_CODE, UNIT_NAME) VALUES ('U7', 'Unit Seven')");
+            TestSupport.Sql("INSERT INTO UNIT_DETAILS (UNIT_CODE, UNIT_NAME) VALUES ('U7', 'Unit Seven')");
             Menu("btnMenuMaintenance");
             Control<ComboBox>("cbo_Name").SelectedItem = "Unit Seven";
             Control<TextBox>("mt_CompanyName").Text = "Fix It";
@@ -174,7 +164,7 @@ namespace Medical.Tests
             Control<TextBox>("mt_Amount").Text = "120";
             Control<TextBox>("mt_mileage").Text = "5000";
             Click("btn_MaintenanceSave");
-            Assert.Equal("U7", Scalar("SELECT UNIT_CODE FROM UNIT_REPAIR WHERE INVOICE_NO = 'INV-1'"));
+            Assert.Equal("U7", TestSupport.Sql("SELECT UNIT_CODE FROM UNIT_REPAIR WHERE INVOICE_NO = 'INV-1'"));
 
             Control<TabControl>("togleSearch").SelectedIndex = 2;
             Control<ComboBox>("tabSearchValue").SelectedItem = "Unit Seven";
@@ -184,7 +174,7 @@ namespace Medical.Tests
             Control<TextBox>("mc_smile").Text = "5100";
             Control<TextBox>("mc_nxtSmile").Text = "8100";
             Click("btn_clclctnSave");
-            Assert.Equal("8100", Scalar("SELECT NEXTSERVICE_MILEAGE FROM UNIT_MAINTANANCE WHERE INVOICE_NO = 'INV-2'"));
+            Assert.Equal("8100", TestSupport.Sql("SELECT NEXTSERVICE_MILEAGE FROM UNIT_MAINTANANCE WHERE INVOICE_NO = 'INV-2'"));
         }
     }
 }

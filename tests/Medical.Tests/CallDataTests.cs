@@ -14,19 +14,6 @@ namespace Medical.Tests
     {
         static readonly string cs = TestDatabase.ConnectionString;
 
-        /// <summary>Test data put in place or read, the values as parameters @p0, @p1, ...</summary>
-        static object Sql(string sql, params object[] values)
-        {
-            using (SqlConnection connection = new SqlConnection(cs))
-            using (SqlCommand command = new SqlCommand(sql, connection))
-            {
-                for (int i = 0; i < values.Length; i++)
-                    command.Parameters.AddWithValue("@p" + i, values[i]);
-                connection.Open();
-                return command.ExecuteScalar();
-            }
-        }
-
         static long NewId() { return Convert.ToInt64(GenerateID.GenerateOldCallID()); }
 
         /// <summary>A literal of the program as the program reads it (through its own decoder).</summary>
@@ -38,7 +25,7 @@ namespace Medical.Tests
         static long Run(string stage, string company, DateTime date, long patientId = 0)
         {
             long id = NewId();
-            Sql("INSERT INTO RUN_REPORT (RUN_ID, CALL_NO, PATIENT_ID, RUN_DATE, PAYMENTSTAGE, COMPANYNAME) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
+            TestSupport.Sql("INSERT INTO RUN_REPORT (RUN_ID, CALL_NO, PATIENT_ID, RUN_DATE, PAYMENTSTAGE, COMPANYNAME) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
                 id, "C" + id, patientId, date, stage, company);
             return id;
         }
@@ -121,12 +108,12 @@ namespace Medical.Tests
 
                 SelectRow(calls, row => Convert.ToInt64(row.Cells["RUN_ID"].Value) == run);
                 Assert.Contains(run.ToString(), TestSupport.AnswerMessageBoxes(() => delete.PerformClick(), DialogResult.No).Single());
-                Assert.Equal(0, Convert.ToInt32(Sql("SELECT RUN_REPORT_DELETED FROM RUN_REPORT WHERE RUN_ID = @p0", run)));
+                Assert.Equal(0, Convert.ToInt32(TestSupport.Sql("SELECT RUN_REPORT_DELETED FROM RUN_REPORT WHERE RUN_ID = @p0", run)));
 
                 general.UpdateEditModeZero(cs, "RUN_REPORT", "REVISEDBY", "other");
                 SelectRow(calls, row => Convert.ToInt64(row.Cells["RUN_ID"].Value) == run);
                 TestSupport.AnswerMessageBoxes(() => delete.PerformClick(), DialogResult.Yes);
-                Assert.Equal(1, Convert.ToInt32(Sql("SELECT RUN_REPORT_DELETED FROM RUN_REPORT WHERE RUN_ID = @p0", run)));
+                Assert.Equal(1, Convert.ToInt32(TestSupport.Sql("SELECT RUN_REPORT_DELETED FROM RUN_REPORT WHERE RUN_ID = @p0", run)));
             });
         }
 
@@ -135,7 +122,7 @@ namespace Medical.Tests
         {
             long id = NewId();
             string call = "H" + id;
-            Sql("INSERT INTO " + table + " VALUES (@p0, @p1, 'waiting', '01/02/2024')", id, call);
+            TestSupport.Sql("INSERT INTO " + table + " VALUES (@p0, @p1, 'waiting', '01/02/2024')", id, call);
             WithCallManagement((form, session) =>
             {
                 DataGridView history = Control<DataGridView>(form, "AfqQnPTx3q");
@@ -148,12 +135,12 @@ namespace Medical.Tests
                     Control<TextBox>(dialog, "reasonBox").Text = "no papers";
                     Control<Button>(dialog, "okButton").PerformClick();
                 });
-                Assert.Equal("no papers", Sql("SELECT " + reasonColumn + " FROM " + table + " WHERE " + idColumn + " = @p0", id));
+                Assert.Equal("no papers", TestSupport.Sql("SELECT " + reasonColumn + " FROM " + table + " WHERE " + idColumn + " = @p0", id));
                 Assert.Equal("no papers", history.Rows[0].Cells[2].Value);
 
                 SelectRow(history, row => true);
                 TestSupport.AnswerMessageBoxes(() => Control<ToolStripMenuItem>(form, deleteItem).PerformClick(), DialogResult.Yes);
-                Assert.Null(Sql("SELECT " + idColumn + " FROM " + table + " WHERE " + idColumn + " = @p0", id));
+                Assert.Null(TestSupport.Sql("SELECT " + idColumn + " FROM " + table + " WHERE " + idColumn + " = @p0", id));
                 Assert.Equal(0, history.Rows.Count);
             });
         }
@@ -174,7 +161,7 @@ namespace Medical.Tests
         public void APaymentOfAFullyPaidCallIsDeleted()
         {
             string call = "P" + NewId();
-            Sql("INSERT INTO CALLPAYMENTINFO (CALLNUMBER, CHEQUENO) VALUES (@p0, 'Q1'), (@p0, 'Q2')", call);
+            TestSupport.Sql("INSERT INTO CALLPAYMENTINFO (CALLNUMBER, CHEQUENO) VALUES (@p0, 'Q1'), (@p0, 'Q2')", call);
             WithCallManagement((form, session) =>
             {
                 DataGridView payments = Control<DataGridView>(form, "AfqQnPTx3q");
@@ -186,7 +173,7 @@ namespace Medical.Tests
                 TestSupport.AnswerMessageBoxes(() => Control<ToolStripMenuItem>(form, "deletePaymentItem").PerformClick(), DialogResult.Yes);
 
                 Assert.Equal(new object[] { "Q2" }, payments.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[1].Value));
-                Assert.Equal(1, Convert.ToInt32(Sql("SELECT COUNT(*) FROM CALLPAYMENTINFO WHERE CALLNUMBER = @p0", call)));
+                Assert.Equal(1, Convert.ToInt32(TestSupport.Sql("SELECT COUNT(*) FROM CALLPAYMENTINFO WHERE CALLNUMBER = @p0", call)));
             });
         }
 
@@ -221,7 +208,7 @@ namespace Medical.Tests
                 });
                 Assert.Equal(new[] { id.ToString(), "15" }, shown);
                 Assert.True(edited.isEdited);
-                Assert.Equal(edited.paymentStage, Sql("SELECT STAGE FROM OLDCALLSMG WHERE OLDID = @p0", id));
+                Assert.Equal(edited.paymentStage, TestSupport.Sql("SELECT STAGE FROM OLDCALLSMG WHERE OLDID = @p0", id));
             });
         }
 

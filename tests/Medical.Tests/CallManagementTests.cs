@@ -11,18 +11,6 @@ namespace Medical.Tests
     /// <summary>CallManagement opened from the main window behind the login, on calls seeded in the test database.</summary>
     public class CallManagementTests
     {
-        static object Sql(string sql, params object[] values)
-        {
-            using (SqlConnection connection = new SqlConnection(TestDatabase.ConnectionString))
-            using (SqlCommand command = new SqlCommand(sql, connection))
-            {
-                for (int i = 0; i < values.Length; i++)
-                    command.Parameters.AddWithValue("@p" + i, values[i]);
-                connection.Open();
-                return command.ExecuteScalar();
-            }
-        }
-
         /// <summary>The payment-stage code of a tab, as the program reads it (its TabCodes through its own decoder).</summary>
         static string Stage(int tab)
         {
@@ -34,7 +22,7 @@ namespace Medical.Tests
         static long Call(MainForm main, int tab, int daysAgo)
         {
             long id = Convert.ToInt64(GenerateID.GenerateOldCallID());
-            Sql("INSERT INTO RUN_REPORT (RUN_ID, CALL_NO, PATIENT_ID, RUN_DATE, PAYMENTSTAGE, COMPANYNAME) VALUES (@p0, @p1, 0, @p2, @p3, @p4)",
+            TestSupport.Sql("INSERT INTO RUN_REPORT (RUN_ID, CALL_NO, PATIENT_ID, RUN_DATE, PAYMENTSTAGE, COMPANYNAME) VALUES (@p0, @p1, 0, @p2, @p3, @p4)",
                 id, "C" + id, DateTime.Today.AddDays(-daysAgo), Stage(tab), TestSupport.Field<Session>(main, "session").CompanyName);
             return id;
         }
@@ -127,7 +115,7 @@ namespace Medical.Tests
                 ShowTab(form, 0, false);
                 Select(form, call);
                 Assert.Single(TestSupport.AnswerMessageBoxes(() => Control<ToolStripMenuItem>(form, "unpaidDeleteItem").PerformClick(), DialogResult.Yes));
-                Assert.Equal(1, Convert.ToInt32(Sql("SELECT RUN_REPORT_DELETED FROM RUN_REPORT WHERE RUN_ID = @p0", call)));
+                Assert.Equal(1, Convert.ToInt32(TestSupport.Sql("SELECT RUN_REPORT_DELETED FROM RUN_REPORT WHERE RUN_ID = @p0", call)));
                 Assert.DoesNotContain(call, Listed(form));
                 Assert.Contains(other, Listed(form));
             }
@@ -148,7 +136,7 @@ namespace Medical.Tests
                 ShowTab(form, 2, false);
                 Select(form, call);
                 Assert.Single(TestSupport.AnswerMessageBoxes(() => Control<ToolStripMenuItem>(form, "moveToInHouseItem").PerformClick(), DialogResult.Yes));
-                Assert.Equal(Stage(3), Sql("SELECT PAYMENTSTAGE FROM RUN_REPORT WHERE RUN_ID = @p0", call));
+                Assert.Equal(Stage(3), TestSupport.Sql("SELECT PAYMENTSTAGE FROM RUN_REPORT WHERE RUN_ID = @p0", call));
                 Assert.DoesNotContain(call, Listed(form));
                 ShowTab(form, 3, false);
                 Assert.Contains(call, Listed(form));

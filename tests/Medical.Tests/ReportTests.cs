@@ -12,27 +12,15 @@ namespace Medical.Tests
     /// <summary>The report viewer opened as its callers open it, behind the login, on the test database.</summary>
     public class ReportTests
     {
-        static void Sql(string sql, params object[] values)
-        {
-            using (SqlConnection connection = new SqlConnection(TestDatabase.ConnectionString))
-            using (SqlCommand command = new SqlCommand(sql, connection))
-            {
-                for (int i = 0; i < values.Length; i++)
-                    command.Parameters.AddWithValue("@p" + i, values[i]);
-                connection.Open();
-                command.ExecuteNonQuery();
-            }
-        }
-
         static long NewId() { return Convert.ToInt64(GenerateID.GenerateOldCallID()); }
 
         /// <summary>A saved call of a new patient (named "Patient" + id): patient, address and run report.</summary>
         static long SaveCall(string stage, string company, DateTime runDate)
         {
             long id = NewId();
-            Sql("INSERT INTO ADDRESS (ADDRESSID, PATIENT_ID, PATIENT_ADDRESS, CITY, STATE, ZIPCODE) VALUES (@p0, @p0, '5 Elm Road', 'Springfield', 'IL', '62702')", id);
-            Sql("INSERT INTO PATIENT_MASTER (PATIENT_ID, ADDRESSID, NAME, DOB) VALUES (@p0, @p0, @p1, '01/02/1950')", id, "Patient" + id);
-            Sql("INSERT INTO RUN_REPORT (RUN_ID, CALL_NO, PATIENT_ID, RUN_DATE, PAYMENTSTAGE, COMPANYNAME) VALUES (@p0, @p1, @p0, @p2, @p3, @p4)",
+            TestSupport.Sql("INSERT INTO ADDRESS (ADDRESSID, PATIENT_ID, PATIENT_ADDRESS, CITY, STATE, ZIPCODE) VALUES (@p0, @p0, '5 Elm Road', 'Springfield', 'IL', '62702')", id);
+            TestSupport.Sql("INSERT INTO PATIENT_MASTER (PATIENT_ID, ADDRESSID, NAME, DOB) VALUES (@p0, @p0, @p1, '01/02/1950')", id, "Patient" + id);
+            TestSupport.Sql("INSERT INTO RUN_REPORT (RUN_ID, CALL_NO, PATIENT_ID, RUN_DATE, PAYMENTSTAGE, COMPANYNAME) VALUES (@p0, @p1, @p0, @p2, @p3, @p4)",
                 id, "C" + id, runDate, stage, company);
             return id;
         }
@@ -190,7 +178,7 @@ namespace Medical.Tests
             try
             {
                 long run = SaveCall("T", TestSupport.Field<Session>(main, "session").CompanyName, DateTime.Today);
-                Sql("INSERT INTO LOCATION (LOCATION_ID, LOCATION_NAME) VALUES (@p0, @p1)", run, "Location" + run);
+                TestSupport.Sql("INSERT INTO LOCATION (LOCATION_ID, LOCATION_NAME) VALUES (@p0, @p1)", run, "Location" + run);
                 DenialFilter chosen = null;
 
                 Assert.Empty(InDialog<DenialFilter>(() => Menu(main, "menuDenialReport"), filter =>
@@ -221,7 +209,7 @@ namespace Medical.Tests
             try
             {
                 long number = NewId() % 1000000000;
-                Sql("INSERT INTO OLDCALLSMG (OLDID, CALLNUMBER) VALUES (@p0, @p1)", NewId(), number);
+                TestSupport.Sql("INSERT INTO OLDCALLSMG (OLDID, CALLNUMBER) VALUES (@p0, @p1)", NewId(), number);
                 Menu(main, "menuCallManagement");
                 CallManagement calls = main.MdiChildren.OfType<CallManagement>().Single();
                 TestSupport.Field<TabControl>(calls, "rGxiws071E").SelectedIndex = 10;

@@ -8,17 +8,6 @@ namespace Medical.Tests
 {
     public class StartTests
     {
-        private static object Scalar(string sql, string userCode)
-        {
-            using (SqlConnection connection = new SqlConnection(TestDatabase.ConnectionString))
-            using (SqlCommand command = new SqlCommand(sql, connection))
-            {
-                command.Parameters.AddWithValue("@user", userCode);
-                connection.Open();
-                return command.ExecuteScalar();
-            }
-        }
-
         private static void Pump(Func<bool> until, int seconds)
         {
             Stopwatch clock = Stopwatch.StartNew();
@@ -50,8 +39,8 @@ namespace Medical.Tests
                 Assert.NotEqual("", session.CompanyName);
                 Assert.True(Session.Calls_Not_Paid && Session.Delete_Payment && Session.Add_Employee);
                 Assert.True(main.Visible && main.IsMdiContainer);
-                Pump(() => Convert.ToInt32(Scalar("SELECT COUNT(*) FROM ONLINE_USERS WHERE USER_CODE = @user", session.userCode)) > 0, 5);
-                Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM ONLINE_USERS WHERE USER_CODE = @user", session.userCode)));
+                Pump(() => Convert.ToInt32(TestSupport.Sql("SELECT COUNT(*) FROM ONLINE_USERS WHERE USER_CODE = @p0", session.userCode)) > 0, 5);
+                Assert.Equal(1, Convert.ToInt32(TestSupport.Sql("SELECT COUNT(*) FROM ONLINE_USERS WHERE USER_CODE = @p0", session.userCode)));
             }
             finally
             {
@@ -64,9 +53,9 @@ namespace Medical.Tests
         {
             MainForm main = TestSupport.SignIn();
             string userCode = TestSupport.Field<Session>(main, "session").userCode;
-            Pump(() => Convert.ToInt32(Scalar("SELECT COUNT(*) FROM ONLINE_USERS WHERE USER_CODE = @user", userCode)) > 0, 5);
+            Pump(() => Convert.ToInt32(TestSupport.Sql("SELECT COUNT(*) FROM ONLINE_USERS WHERE USER_CODE = @p0", userCode)) > 0, 5);
 
-            Scalar("UPDATE ONLINE_USERS SET IP_ADDRESS = 'elsewhere' WHERE USER_CODE = @user", userCode);
+            TestSupport.Sql("UPDATE ONLINE_USERS SET IP_ADDRESS = 'elsewhere' WHERE USER_CODE = @p0", userCode);
             Pump(() => main.IsDisposed, 12);
 
             Assert.True(main.IsDisposed);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -52,6 +53,19 @@ namespace Medical.Tests
                 action();
             }
             return texts;
+        }
+
+        /// <summary>Test data put in place or read, the values as parameters @p0, @p1, ...</summary>
+        public static object Sql(string sql, params object[] values)
+        {
+            using (SqlConnection connection = new SqlConnection(TestDatabase.ConnectionString))
+            using (SqlCommand command = new SqlCommand(sql, connection))
+            {
+                for (int i = 0; i < values.Length; i++)
+                    command.Parameters.AddWithValue("@p" + i, values[i]);
+                connection.Open();
+                return command.ExecuteScalar();
+            }
         }
 
         public static T Field<T>(object target, string name)
