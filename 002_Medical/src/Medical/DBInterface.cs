@@ -10,11 +10,30 @@ namespace Medical
     {
         public DataSet retriveDatabase(string sql, string connectionString, string tableName)
         {
+            return Fill(sql, connectionString, tableName, delegate { });
+        }
+
+        public bool updateDatabase(string sql, string connectionString)
+        {
+            return Execute(sql, connectionString, delegate { }, "updateDatabase");
+        }
+
+        /// <summary>Runs a statement whose one @ parameter takes the blob.</summary>
+        public bool updateDatabaseSingleBlob(string sql, string connectionString, byte[] blob)
+        {
+            return Execute(sql, connectionString,
+                command => command.Parameters.Add(Regex.Match(sql, @"@\w+").Value, SqlDbType.VarBinary, -1).Value = blob, "updateDatabaseSingleBlob");
+        }
+
+        /// <summary>Reads a statement whose parameters addParameters gives.</summary>
+        internal DataSet Fill(string sql, string connectionString, string tableName, Action<SqlCommand> addParameters)
+        {
             try
             {
                 using (SqlConnection connection = new SqlConnection(connectionString))
-                using (SqlDataAdapter adapter = new SqlDataAdapter(sql, connection))
+                using (SqlDataAdapter adapter = new SqlDataAdapter(new SqlCommand(sql, connection)))
                 {
+                    addParameters(adapter.SelectCommand);
                     DataSet set = new DataSet();
                     if (string.IsNullOrEmpty(tableName))
                         adapter.Fill(set);
@@ -30,26 +49,15 @@ namespace Medical
             }
         }
 
-        public bool updateDatabase(string sql, string connectionString)
-        {
-            return Execute(sql, connectionString, null, "updateDatabase");
-        }
-
-        /// <summary>Runs a statement whose one @ parameter takes the blob.</summary>
-        public bool updateDatabaseSingleBlob(string sql, string connectionString, byte[] blob)
-        {
-            return Execute(sql, connectionString, blob, "updateDatabaseSingleBlob");
-        }
-
-        private bool Execute(string sql, string connectionString, byte[] blob, string method)
+        /// <summary>Runs a statement whose parameters addParameters gives.</summary>
+        internal bool Execute(string sql, string connectionString, Action<SqlCommand> addParameters, string method)
         {
             try
             {
                 using (SqlConnection connection = new SqlConnection(connectionString))
                 using (SqlCommand command = new SqlCommand(sql, connection))
                 {
-                    if (blob != null)
-                        command.Parameters.Add(Regex.Match(sql, @"@\w+").Value, SqlDbType.VarBinary, -1).Value = blob;
+                    addParameters(command);
                     connection.Open();
                     command.ExecuteNonQuery();
                     return true;
