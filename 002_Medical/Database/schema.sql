@@ -314,6 +314,18 @@ CREATE TABLE RUN_ATTACHMENT (
     CREATEDBY varchar(50)
 );
 
+-- The dispatches of the crews (BL_DISPATCH_Constants), which the crew-member check of MasterRecordCheck reads
+CREATE TABLE DISPATCH (
+    DISPATCH_ID bigint PRIMARY KEY,
+    UNIT_CODE varchar(50), DATE varchar(20), PATIENT_ID bigint, SSN varchar(20), CALL_NO varchar(50),
+    DISPATCH_TIME varchar(20), ENROUTE_TIME varchar(20), CLEAR_TIME varchar(20), CALLOFF_TIME varchar(20),
+    PICKUP_LOCATION varchar(100), DEST_LOCATION varchar(100), PICKUP_ADDRESS varchar(200), DESTINATION_ADDRESS varchar(200),
+    URGENCY varchar(50), REQUIRE_OXYGEN varchar(10), WEIGHT varchar(20), CALLTYPE varchar(50), TRANSTYPE varchar(50),
+    REASONOFSTRETCHER varchar(500), CHIEF_COMPLAINT varchar(500), DRIVER varchar(50), MEDIC varchar(50),
+    OFFICE_NAME varchar(100), USERNAME varchar(50), DISPATCH_FROM varchar(100), COMPARED varchar(10),
+    CREATION_DATE varchar(20), CREATEDBY varchar(50)
+);
+
 -- What a first run needs, one company and one employee (login admin, password admin) whose group has every right
 INSERT INTO COMPANYINFO (COMPANYNAME, ADDRESS, CITY, STATE, ZIPCODE, PHONE, COLOR)
     VALUES ('Medical Transport', '1 Main Street', 'Springfield', 'IL', '62701', '217-555-0100', '-16777216');

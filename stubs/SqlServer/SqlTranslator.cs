@@ -10,7 +10,7 @@
 //   CONVERT(type, x) -> CAST(x AS type)   (datetime -> timestamp, nvarchar -> varchar)
 //   SELECT [DISTINCT] TOP n ... -> SELECT [DISTINCT] ... LIMIT n   (at the end of the enclosing query)
 //   COUNT(x) -> CAST(COUNT(x) AS int)     (SQL Server's COUNT is int, PostgreSQL's bigint)
-// Statements answered without PostgreSQL: SET ..., USE ...; RESTORE DATABASE is recognised here and
+// Statements answered without PostgreSQL: SET ..., USE ..., ALTER DATABASE ... SET ONLINE; RESTORE DATABASE is recognised here and
 // carried out by ClientSession.
 namespace SqlServerStandIn
 {
@@ -111,9 +111,10 @@ namespace SqlServerStandIn
             return statements;
         }
 
-        /// <summary>SET and USE statements that SQL Server clients send: answered with DONE only.</summary>
+        /// <summary>SET and USE statements that SQL Server clients send, and SMO's SET ONLINE after a restore
+        /// (a restored database is online): answered with DONE only.</summary>
         public static bool IsIgnored(string statement) =>
-            Regex.IsMatch(statement, @"^\s*(SET|USE)\s", RegexOptions.IgnoreCase);
+            Regex.IsMatch(statement, @"^\s*(SET|USE)\s|^\s*ALTER\s+DATABASE\s+(\[[^\]]+\]|\S+)\s+SET\s+ONLINE\s*;?\s*$", RegexOptions.IgnoreCase);
 
         static readonly Regex RestoreRegex = new Regex(
             @"^\s*RESTORE\s+DATABASE\s+(\[[^\]]+\]|\S+)\s+FROM\s+DISK\s*=\s*N?'((?:[^']|'')*)'",

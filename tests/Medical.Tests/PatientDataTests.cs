@@ -63,6 +63,17 @@ namespace Medical.Tests
         }
 
         [Fact]
+        public void ACrewMemberWithADispatchIsReportedAsHavingDispatches()
+        {
+            Sql(cs, "INSERT INTO DISPATCH (DISPATCH_ID, DRIVER, MEDIC) VALUES (902, 'Dan Driver', 'Mia Medic')");
+            object check = New("BusinessEntities.Inquiry.MasterRecordCheck", "ConnectionString", cs);
+            result driver = (result)TestSupport.Call(check, "CrewMemberHasDispatches", "Dan Driver"), medic = (result)TestSupport.Call(check, "CrewMemberHasDispatches", "Mia Medic");
+            result none = (result)TestSupport.Call(check, "CrewMemberHasDispatches", "Nobody");
+            Assert.True(driver.Result && medic.Result && none.Result);
+            Assert.Equal(new[] { 1, 1, 0 }, new[] { driver.count, medic.count, none.count });
+        }
+
+        [Fact]
         public void InhouseHistoryIsInsertedUpdatedReadByCallNumberAndDeleted()
         {
             object history = New("DataAccess.InhouseHistory", "Database", cs, "InhouseId", 31L, "CallNumber", "C-31", "InvoiceNo", "INV-1",
