@@ -12,7 +12,7 @@ namespace Medical.Tests
     public class CallManagementTests
     {
         /// <summary>The payment-stage code of a tab, as the program reads it (its TabCodes through its own decoder).</summary>
-        static string Stage(int tab)
+        internal static string Stage(int tab)
         {
             string token = ((string[])typeof(CallManagement).GetField("TabCodes", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null))[tab];
             return (string)typeof(CallManagement).Assembly.GetType("b").GetMethod("l", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { token });
@@ -148,7 +148,7 @@ namespace Medical.Tests
         }
 
         [Fact]
-        public void AnOldCallAddedThroughNewOldCallIsListedUnderOldCalls()
+        public void AnOldCallAddedThroughNewOldCallIsListedUnderOldCallsWithNoPatientChosen()
         {
             MainForm main = TestSupport.SignIn();
             string number = GenerateID.GenerateOldCallID().Substring(6);
@@ -156,6 +156,7 @@ namespace Medical.Tests
             {
                 CallManagement form = Open(main);
                 ShowTab(form, 10, false);
+                Control<ComboBox>(form, "j73QOv6OCX").SelectedIndex = 0;
                 Timer fill = new Timer { Interval = 50 };
                 fill.Tick += delegate
                 {

@@ -171,30 +171,45 @@ namespace Medical.Tests
             }
         }
 
+        /// <summary>Reports > Denial report with a patient, a location, a stage item and, when runDates, the dates around today;
+        /// returns the RUN_IDs the report lists.</summary>
+        static string[] DenialReport(MainForm main, string patient, string location, int stage, bool runDates)
+        {
+            Assert.Empty(InDialog<DenialFilter>(() => Menu(main, "menuDenialReport"), filter =>
+            {
+                ComboBox patients = TestSupport.Field<ComboBox>(filter, "cmbPatient"), locations = TestSupport.Field<ComboBox>(filter, "cmbLocation");
+                patients.SelectedIndex = patients.FindString(patient);
+                locations.SelectedIndex = locations.FindStringExact(location);
+                TestSupport.Field<ComboBox>(filter, "cmbStage").SelectedIndex = stage;
+                TestSupport.Field<DateTimePicker>(filter, "dtpFrom").Value = DateTime.Today.AddDays(-1);
+                TestSupport.Field<DateTimePicker>(filter, "dtpTo").Value = DateTime.Today.AddDays(1);
+                TestSupport.Field<RadioButton>(filter, runDates ? "radioRunDate" : "radioAll").Checked = true;
+                TestSupport.Field<Glass.GlassButton>(filter, "cbnOk").PerformClick();
+            }));
+            DataGridView rows = Shown(main.MdiChildren.OfType<ReportViewer>().Last()).RowGrid;
+            return rows.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["RUN_ID"].Value.ToString()).OrderBy(id => id).ToArray();
+        }
+
         [Fact]
-        public void TheDenialReportFilterTakesThePatientLocationAndStageThenShowsThatStagesList()
+        public void TheDenialReportListsTheChosenPatientLocationStageAndDates()
         {
             MainForm main = TestSupport.SignIn();
             try
             {
-                long run = SaveCall("T", TestSupport.Field<Session>(main, "session").CompanyName, DateTime.Today);
-                TestSupport.Sql("INSERT INTO LOCATION (LOCATION_ID, LOCATION_NAME) VALUES (@p0, @p1)", run, "Location" + run);
-                DenialFilter chosen = null;
+                string company = TestSupport.Field<Session>(main, "session").CompanyName, processDenial = CallManagementTests.Stage(5), finalDenial = CallManagementTests.Stage(6);
+                long alice = SaveCall(processDenial, company, DateTime.Today), bob = SaveCall(processDenial, company, DateTime.Today);
+                long aliceFinal = NewId(), aliceElsewhere = NewId(), aliceLastYear = NewId();
+                string here = "Location" + alice, elsewhere = "Location" + aliceElsewhere;
+                foreach (string location in new[] { here, elsewhere })
+                    TestSupport.Sql("INSERT INTO LOCATION (LOCATION_ID, LOCATION_NAME) VALUES (@p0, @p1)", NewId(), location);
+                TestSupport.Sql("UPDATE RUN_REPORT SET ORIGINAL_NAME = @p0 WHERE RUN_ID IN (@p1, @p2)", here, alice, bob);
+                foreach (object[] run in new[] { new object[] { aliceFinal, finalDenial, here, 0 }, new object[] { aliceElsewhere, processDenial, elsewhere, 0 },
+                    new object[] { aliceLastYear, processDenial, here, 365 } })
+                    TestSupport.Sql("INSERT INTO RUN_REPORT (RUN_ID, CALL_NO, PATIENT_ID, RUN_DATE, PAYMENTSTAGE, COMPANYNAME, DESTINATION_NAME) VALUES (@p0, @p0, @p1, @p2, @p3, @p4, @p5)",
+                        run[0], alice, DateTime.Today.AddDays(-(int)run[3]), run[1], company, run[2]);
 
-                Assert.Empty(InDialog<DenialFilter>(() => Menu(main, "menuDenialReport"), filter =>
-                {
-                    chosen = filter;
-                    ComboBox patients = TestSupport.Field<ComboBox>(filter, "cmbPatient"), locations = TestSupport.Field<ComboBox>(filter, "cmbLocation");
-                    patients.SelectedIndex = patients.FindString("Patient" + run);
-                    locations.SelectedIndex = locations.FindStringExact("Location" + run);
-                    TestSupport.Field<ComboBox>(filter, "cmbStage").SelectedIndex = 1;
-                    TestSupport.Field<Glass.GlassButton>(filter, "cbnOk").PerformClick();
-                }));
-
-                Assert.True(chosen.bSuccess && chosen.bRun);
-                Assert.Equal(run, chosen.PatientID);
-                Assert.Equal("Location" + run, chosen.LocationName);
-                Assert.NotNull(Shown(main.MdiChildren.OfType<ReportViewer>().Single()).ReportSource);
+                Assert.Equal(new[] { alice.ToString() }, DenialReport(main, "Patient" + alice, here, 1, true));
+                Assert.Equal(new[] { alice, aliceFinal, aliceLastYear }.Select(id => id.ToString()).OrderBy(id => id), DenialReport(main, "Patient" + alice, here, 3, false));
             }
             finally
             {

@@ -39,6 +39,16 @@ namespace Medical
             return Fill(" AND " + Run_Constants.RUN_DATE + " BETWEEN @p2 AND @p3 AND " + Run_Constants.PATIENT_ID + " = @p4", status, company, from, to, patientFilter);
         }
 
+        /// <summary>The calls of a stage, of one patient (patientId; 0: every patient), from or to one location (the run's
+        /// ORIGINAL_NAME or DESTINATION_NAME; "": every location), run between two dates (from "": any date).</summary>
+        public DataSet loadPatientCalls(string status, string from, string to, long patientId, string location, string company)
+        {
+            string where = (from == "" ? "" : " AND " + Run_Constants.RUN_DATE + " BETWEEN @p2 AND @p3")
+                + (patientId == 0 ? "" : " AND " + Run_Constants.PATIENT_ID + " = @p4")
+                + (location == "" ? "" : " AND (" + Run_Constants.ORIGINAL_NAME + " = @p5 OR " + Run_Constants.DESTINATION_NAME + " = @p5)");
+            return Fill(where, status, company, from, to, patientId, location);
+        }
+
         /// <summary>All the calls of a stage.</summary>
         public DataSet loadPatientCalls(string status, string company)
         {

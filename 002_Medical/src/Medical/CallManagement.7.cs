@@ -231,7 +231,8 @@ namespace Medical
 
         private void Oc95jJ845()
         {
-            aSvZsxC5f2(qpkQbbFffh.Value.ToString(b.l("TQBNAC8AZABkAC8AeQB5AHkAeQA=")), WFWQKkYR3Q.Value.ToString(b.l("TQBNAC8AZABkAC8AeQB5AHkAeQA=")), j73QOv6OCX.Text);
+            aSvZsxC5f2(qpkQbbFffh.Value.ToString(b.l("TQBNAC8AZABkAC8AeQB5AHkAeQA=")), WFWQKkYR3Q.Value.ToString(b.l("TQBNAC8AZABkAC8AeQB5AHkAeQA=")),
+                j73QOv6OCX.SelectedIndex > 0 && j73QOv6OCX.Text != b.l("") ? j73QOv6OCX.Text : b.l(""));
         }
 
         /// <summary>NewOldCall has added an old call: the Old calls tab loads again.</summary>
@@ -482,7 +483,7 @@ namespace Medical
             ListReport(b.l(TabCodes[rGxiws071E.SelectedIndex]), title, qpkQbbFffh.Value.ToString(b.l("eQB5AHkAeQBNAE0AZABkAA==")), WFWQKkYR3Q.Value.ToString(b.l("eQB5AHkAeQBNAE0AZABkAA==")));
         }
 
-        /// <summary>The DenialFilter dialog, then the list report of the stage and dates chosen there.</summary>
+        /// <summary>The DenialFilter dialog, then the denial report of what was chosen there.</summary>
         private void qDJZNMf8Oc(string title)
         {
             using (DenialFilter filter = new DenialFilter())
@@ -490,7 +491,7 @@ namespace Medical
                 filter.session = session;
                 filter.ShowDialog();
                 if (filter.bSuccess)
-                    ListReport(filter.Stage, title, filter.FromDate, filter.ToDate);
+                    Viewer().CreateDenialReport(filter, title);
             }
         }
 

@@ -61,7 +61,7 @@ namespace Medical
             {
                 filter.ShowDialog(this);
                 if (filter.bSuccess)
-                    ShowViewer().CreateReportsForRun(filter.Stage, filter.Text, filter.FromDate, filter.ToDate, "", "", "");
+                    ShowViewer().CreateDenialReport(filter, filter.Text);
             }
         }
 

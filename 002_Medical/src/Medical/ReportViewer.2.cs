@@ -209,11 +209,30 @@ namespace Medical
         /// </summary>
         public void CreateReportsForRun(string category, string title, string fromDate, string toDate, string p5, string p6, string p7)
         {
+            CreateReportsForRun(new[] { category }, title, fromDate, toDate, 0, "");
+        }
+
+        /// <summary>The denial report of what DenialFilter chose: its stage ("Both": the two denial stages), patient
+        /// (0: every patient) and location ("": every location), and its dates only for run dates (bRun).</summary>
+        public void CreateDenialReport(DenialFilter filter, string title)
+        {
+            string[] stages = filter.Stage == decrypt.l("QgBvAHQAaAA=") ? new[] { decrypt.l("UABEAA=="), decrypt.l("RgBEAA==") } : new[] { filter.Stage };
+            CreateReportsForRun(stages, title, filter.bRun ? filter.FromDate : "", filter.ToDate, filter.PatientID, filter.LocationName);
+        }
+
+        /// <summary>The calls of the stages, of a patient and a location, run between fromDate and toDate ("": any date).</summary>
+        private void CreateReportsForRun(string[] categories, string title, string fromDate, string toDate, long patientId, string location)
+        {
             try
             {
                 CallLoad load = new CallLoad();
                 load.connectionString = connectionString;
-                DataTable calls = load.loadPatientCall(category, fromDate, toDate, session.CompanyName).Tables[0];
+                DataTable calls = null;
+                foreach (string category in categories)
+                {
+                    DataTable stage = load.loadPatientCalls(category, fromDate, toDate, patientId, location, session.CompanyName).Tables[0];
+                    if (calls == null) calls = stage; else calls.Merge(stage);
+                }
 
                 CallsNotPaid rptd = new CallsNotPaid();
                 ((CrystalDecisions.CrystalReports.Engine.TextObject)rptd.Section1.ReportObjects[decrypt.l("SABlAGEAZABlAHIA")]).Text = title;
