@@ -8,18 +8,21 @@ namespace Medical.Tests
 {
     public class PatientTests
     {
-        /// <summary>Add_Patient opened from the main window's menu (a new patient), or for patientId as a caller opens it in edit mode.</summary>
+        /// <summary>Add_Patient opened from the main window's menu: Office > Add patient (a new patient), or the patient
+        /// chosen under Office > Open patient (edit mode).</summary>
         private static Add_Patient Open(MainForm main, long patientId = 0)
         {
             if (patientId == 0)
-            {
                 TestSupport.Field<ToolStripMenuItem>(main, "menuAddPatient").PerformClick();
-                return main.MdiChildren.OfType<Add_Patient>().Last();
+            else
+            {
+                ToolStripMenuItem office = TestSupport.Field<ToolStripMenuItem>(main, "menuCalls");
+                office.ShowDropDown();
+                ToolStripItem patient = TestSupport.Field<ToolStripMenuItem>(main, "menuOpenPatient").DropDownItems.Cast<ToolStripItem>().Single(item => item.Text.EndsWith(" (" + patientId + ")"));
+                office.HideDropDown();
+                patient.PerformClick();
             }
-            Session session = TestSupport.Field<Session>(main, "session");
-            Add_Patient form = new Add_Patient { session = session, connectionString = session.connectionString, PATIENT_ID = patientId, MdiParent = main };
-            form.Show();
-            return form;
+            return main.MdiChildren.OfType<Add_Patient>().Last();
         }
 
         private static T Get<T>(Add_Patient form, string name) { return TestSupport.Field<T>(form, name); }
@@ -33,7 +36,7 @@ namespace Medical.Tests
         }
 
         [Fact]
-        public void ANewPatientIsSavedWithAddressAndInsuranceThenReopenedAndChanged()
+        public void ANewPatientIsSavedWithAddressInsuranceAndComplaintsThenOpenedFromTheMenuAndChanged()
         {
             MainForm main = TestSupport.SignIn();
             try
@@ -50,8 +53,13 @@ namespace Medical.Tests
                 Type(form, "txt_PolicyNo", "POL-9");
                 Get<CheckBox>(form, "chkNoteView").Checked = true;
                 Get<Panel>(form, "pnl_MedicalHistory").Controls.Cast<CheckBox>().First().Checked = true;
+                string[] notes = { "Chest pain", "Diabetes in family", "Penicillin", "Stable for transport" };
+                foreach (var box in new[] { "txt_ChiefComplaints", "txt_FamilyComplaints", "txt_Allergies", "txt_DocterNarrative" }.Zip(notes, (name, text) => new { name, text }))
+                    Type(form, box.name, box.text);
                 Assert.Equal(2, Save(form).Length);
                 Assert.True(form.IsDisposed);
+                System.Data.DataRow row = new BL_PATIENT_MASTER { ConnectionString = TestDatabase.ConnectionString }.FetchDataSet("PATIENT_ID", id.ToString()).Tables[0].Rows[0];
+                Assert.Equal(notes, new[] { "MEDICATIONS", "CHIEF_COMPLAINT", "ALLERGIES", "DOCTOR_NARRATIVE" }.Select(column => row[column]));
 
                 form = Open(main, id);
                 Assert.False(Get<TextBox>(form, "txtPatientCode").Enabled);

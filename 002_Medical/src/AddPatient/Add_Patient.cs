@@ -94,6 +94,10 @@ namespace AddPatient{
 					if(chk.Checked) insertData.MEDICAL_HISTORY += chk.Text + ",";
 				}
 				insertData.MEDI_NECESSITY_TRAN = txt_Height.Text.Trim();
+				insertData.ChiefComplaints = txt_ChiefComplaints.Text.Trim();
+				insertData.FamilyComplaints = txt_FamilyComplaints.Text.Trim();
+				insertData.Allergies = txt_Allergies.Text.Trim();
+				insertData.DocterNarrative = txt_DocterNarrative.Text.Trim();
 				Medical.BL_ADDRESS BL_Add = new Medical.BL_ADDRESS();
 				BL_Add.ConnectionString = connectionString;
 				insertData.ADDRESSID = pAddressID;

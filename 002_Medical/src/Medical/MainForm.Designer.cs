@@ -9,6 +9,7 @@ namespace Medical
         private System.Windows.Forms.ToolStripMenuItem menuCalls;
         private System.Windows.Forms.ToolStripMenuItem menuCallManagement;
         private System.Windows.Forms.ToolStripMenuItem menuAddPatient;
+        private System.Windows.Forms.ToolStripMenuItem menuOpenPatient;
         private System.Windows.Forms.ToolStripMenuItem menuAdminSettings;
         private System.Windows.Forms.ToolStripMenuItem menuReports;
         private System.Windows.Forms.ToolStripMenuItem menuDispatchLogSheet;
@@ -25,6 +26,7 @@ namespace Medical
             this.menuCalls = new System.Windows.Forms.ToolStripMenuItem();
             this.menuCallManagement = new System.Windows.Forms.ToolStripMenuItem();
             this.menuAddPatient = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuOpenPatient = new System.Windows.Forms.ToolStripMenuItem();
             this.menuAdminSettings = new System.Windows.Forms.ToolStripMenuItem();
             this.menuReports = new System.Windows.Forms.ToolStripMenuItem();
             this.menuDispatchLogSheet = new System.Windows.Forms.ToolStripMenuItem();
@@ -40,12 +42,14 @@ namespace Medical
             this.menuRestore.Click += new System.EventHandler(this.menuRestore_Click);
             this.menuExit.Text = "E&xit";
             this.menuExit.Click += new System.EventHandler(this.menuExit_Click);
-            this.menuCalls.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.menuCallManagement, this.menuAddPatient, this.menuAdminSettings });
+            this.menuCalls.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.menuCallManagement, this.menuAddPatient, this.menuOpenPatient, this.menuAdminSettings });
             this.menuCalls.Text = "&Office";
+            this.menuCalls.DropDownOpening += new System.EventHandler(this.menuCalls_DropDownOpening);
             this.menuCallManagement.Text = "&Call management";
             this.menuCallManagement.Click += new System.EventHandler(this.menuCallManagement_Click);
             this.menuAddPatient.Text = "Add &patient";
             this.menuAddPatient.Click += new System.EventHandler(this.menuAddPatient_Click);
+            this.menuOpenPatient.Text = "&Open patient";
             this.menuAdminSettings.Text = "&Admin settings";
             this.menuAdminSettings.Click += new System.EventHandler(this.menuAdminSettings_Click);
             this.menuReports.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.menuDispatchLogSheet, this.menuDenialReport });

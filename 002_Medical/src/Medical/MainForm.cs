@@ -1,6 +1,7 @@
 namespace Medical
 {
     using System;
+    using System.Data;
     using System.Data.SqlClient;
     using System.Windows.Forms;
     using Database_Backup.Logic;
@@ -31,6 +32,21 @@ namespace Medical
         private void menuAddPatient_Click(object sender, EventArgs e)
         {
             ShowChild(new AddPatient.Add_Patient { session = session, connectionString = session.connectionString });
+        }
+
+        /// <summary>Office > Open patient lists the saved patients each time the Office menu opens; the one chosen opens in Add_Patient's edit mode.</summary>
+        private void menuCalls_DropDownOpening(object sender, EventArgs e)
+        {
+            menuOpenPatient.DropDownItems.Clear();
+            DataSet patients = new BL_PATIENT_MASTER { ConnectionString = session.connectionString }.FetchDataSet();
+            if (patients == null)
+                return;
+            foreach (DataRow row in patients.Tables[0].Rows)
+            {
+                long id = Convert.ToInt64(row[0]);
+                menuOpenPatient.DropDownItems.Add(row[1] + " (" + id + ")", null,
+                    delegate { ShowChild(new AddPatient.Add_Patient { session = session, connectionString = session.connectionString, PATIENT_ID = id }); });
+            }
         }
 
         private void menuAdminSettings_Click(object sender, EventArgs e)
