@@ -22,21 +22,16 @@ namespace Medical
                 + Run_Constants.RUN_REPORT_DELETED + " = 0";
         }
 
-        private DataSet Fill(string where, params object[] values)
-        {
-            return BLQuery.Fetch(connectionString, "RUN_REPORT", Select() + where + " ORDER BY " + Run_Constants.RUN_DATE, values);
-        }
-
         /// <summary>The calls of a stage run between two dates (from, to: the run-date range, both included).</summary>
         public DataSet loadPatientCall(string status, string from, string to, string company)
         {
-            return Fill(" AND " + Run_Constants.RUN_DATE + " BETWEEN @p2 AND @p3", status, company, from, to);
+            return loadPatientCalls(status, from, to, 0, "", company);
         }
 
         /// <summary>The calls of a stage and one patient (patientFilter: the patient id) run between two dates.</summary>
         public DataSet loadPatientCalls(string status, string from, string to, string patientFilter, string company)
         {
-            return Fill(" AND " + Run_Constants.RUN_DATE + " BETWEEN @p2 AND @p3 AND " + Run_Constants.PATIENT_ID + " = @p4", status, company, from, to, patientFilter);
+            return loadPatientCalls(status, from, to, Convert.ToInt64(patientFilter), "", company);
         }
 
         /// <summary>The calls of a stage, of one patient (patientId; 0: every patient), from or to one location (the run's
@@ -46,13 +41,13 @@ namespace Medical
             string where = (from == "" ? "" : " AND " + Run_Constants.RUN_DATE + " BETWEEN @p2 AND @p3")
                 + (patientId == 0 ? "" : " AND " + Run_Constants.PATIENT_ID + " = @p4")
                 + (location == "" ? "" : " AND (" + Run_Constants.ORIGINAL_NAME + " = @p5 OR " + Run_Constants.DESTINATION_NAME + " = @p5)");
-            return Fill(where, status, company, from, to, patientId, location);
+            return BLQuery.Fetch(connectionString, "RUN_REPORT", Select() + where + " ORDER BY " + Run_Constants.RUN_DATE, status, company, from, to, patientId, location);
         }
 
         /// <summary>All the calls of a stage.</summary>
         public DataSet loadPatientCalls(string status, string company)
         {
-            return Fill("", status, company);
+            return loadPatientCalls(status, "", "", 0, "", company);
         }
 
         /// <summary>How many calls the tab of this code holds now (the refresh timer reloads the tab when it changes):
