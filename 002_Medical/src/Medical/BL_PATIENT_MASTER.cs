@@ -53,10 +53,10 @@ namespace Medical
             return BLQuery.Fetch(ConnectionString, TableName, "SELECT * FROM " + TableName + " WHERE " + fieldName + "=@p0", value);
         }
 
-        /// <summary>The saved patients: their PATIENT_ID and name, by name.</summary>
+        /// <summary>The saved patients by name: column 0 = PATIENT_ID, then the name and the date of birth.</summary>
         public DataSet FetchDataSet()
         {
-            return BLQuery.Fetch(ConnectionString, TableName, "SELECT " + BL_ATTACHMENT_Constants.PATIENT_ID + ",Name FROM " + TableName + " ORDER BY Name");
+            return BLQuery.Fetch(ConnectionString, TableName, "SELECT PATIENT_ID, Name, DOB FROM " + TableName + " ORDER BY Name");
         }
 
         /// <summary>Rows[0][0] = the number of patients whose fieldName is value.</summary>

@@ -10,7 +10,7 @@ namespace pZBUq8653uaDrbl05F
 
         public DataSet yKCZRbe1J()
         {
-            return BLQuery.Fetch(adg, "PATIENT_MASTER", "SELECT PATIENT_ID, Name, DOB FROM PATIENT_MASTER ORDER BY Name");
+            return new BL_PATIENT_MASTER { ConnectionString = adg }.FetchDataSet();
         }
     }
 }
