@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using System.Net.Sockets;
@@ -13,18 +12,6 @@ namespace Medical.Tests
     public class PatientDataTests
     {
         static readonly string cs = TestDatabase.ConnectionString;
-
-        static object Sql(string connectionString, string sql, params object[] values)
-        {
-            using (SqlConnection connection = new SqlConnection(connectionString))
-            using (SqlCommand command = new SqlCommand(sql, connection))
-            {
-                for (int i = 0; i < values.Length; i++)
-                    command.Parameters.AddWithValue("@p" + i, values[i]);
-                connection.Open();
-                return command.ExecuteScalar();
-            }
-        }
 
         /// <summary>An instance of one of the program's internal classes, with its public fields set.</summary>
         static object New(string type, params object[] fieldsAndValues)
@@ -54,7 +41,7 @@ namespace Medical.Tests
         [Fact]
         public void ALocationInUseIsReportedAsReferenced()
         {
-            Sql(cs, "INSERT INTO RUN_REPORT (RUN_ID, ORIGINAL_NAME) VALUES (901, 'City Hospital')");
+            TestSupport.Sql("INSERT INTO RUN_REPORT (RUN_ID, ORIGINAL_NAME) VALUES (901, 'City Hospital')");
             object check = New("BusinessEntities.Inquiry.MasterRecordCheck", "ConnectionString", cs);
             result used = (result)TestSupport.Call(check, "CheckLocationExistence", "City Hospital"), unused = (result)TestSupport.Call(check, "CheckLocationExistence", "Nowhere");
             Assert.True(used.Result && unused.Result);
@@ -65,7 +52,7 @@ namespace Medical.Tests
         [Fact]
         public void ACrewMemberWithADispatchIsReportedAsHavingDispatches()
         {
-            Sql(cs, "INSERT INTO DISPATCH (DISPATCH_ID, DRIVER, MEDIC) VALUES (902, 'Dan Driver', 'Mia Medic')");
+            TestSupport.Sql("INSERT INTO DISPATCH (DISPATCH_ID, DRIVER, MEDIC) VALUES (902, 'Dan Driver', 'Mia Medic')");
             object check = New("BusinessEntities.Inquiry.MasterRecordCheck", "ConnectionString", cs);
             result driver = (result)TestSupport.Call(check, "CrewMemberHasDispatches", "Dan Driver"), medic = (result)TestSupport.Call(check, "CrewMemberHasDispatches", "Mia Medic");
             result none = (result)TestSupport.Call(check, "CrewMemberHasDispatches", "Nobody");
@@ -91,7 +78,7 @@ namespace Medical.Tests
         public void ALifetimeSignatureIsFetchedUpdatedFoundAndRemoved()
         {
             // Add cannot write the row: its statement's value separators are empty hidden strings.
-            Sql(cs, "INSERT INTO LIFETIME_SIGNATURE (SIGNFORM_ID, PATIENT_ID, FILENAME) VALUES (41, 4, 'a.pdf')");
+            TestSupport.Sql("INSERT INTO LIFETIME_SIGNATURE (SIGNFORM_ID, PATIENT_ID, FILENAME) VALUES (41, 4, 'a.pdf')");
             DL_LIFETIME_SIGNATURE signatures = new DL_LIFETIME_SIGNATURE { ConnectionString = cs };
             BL_LIFETIME_SIGNATURE form = new BL_LIFETIME_SIGNATURE { PATIENT_ID = 5, fileName = "b.pdf" };
             Assert.True(signatures.UpdateBlob(form, "SIGNFORM_ID", "41", new byte[] { 9 }));
@@ -108,8 +95,8 @@ namespace Medical.Tests
         public void ACompanyIsCopiedToAnotherDatabaseAndUpdatedThere()
         {
             // The other database: a second stand-in on the same PostgreSQL database, whose search path is another schema.
-            Sql(cs, "DROP SCHEMA IF EXISTS companycopy CASCADE; CREATE SCHEMA companycopy; CREATE TABLE companycopy.COMPANYINFO (LIKE COMPANYINFO INCLUDING ALL)");
-            Sql(cs, "INSERT INTO COMPANYINFO (COMPANYNAME, CITY, FAX, COMPANYIMAGE) VALUES ('Copy Ambulance', 'Austin', '555', @p0)", new byte[] { 7, 8 });
+            TestSupport.Sql("DROP SCHEMA IF EXISTS companycopy CASCADE; CREATE SCHEMA companycopy; CREATE TABLE companycopy.COMPANYINFO (LIKE COMPANYINFO INCLUDING ALL)");
+            TestSupport.Sql("INSERT INTO COMPANYINFO (COMPANYNAME, CITY, FAX, COMPANYIMAGE) VALUES ('Copy Ambulance', 'Austin', '555', @p0)", new byte[] { 7, 8 });
             int port = int.Parse(Environment.GetEnvironmentVariable("TEST_PORT") ?? "14331") + 1000;
             string copy = "Data Source=127.0.0.1," + port + ";Initial Catalog=copy;User ID=sa;Password=medical";
             using (Process standIn = Process.Start(new ProcessStartInfo("dotnet", StandIn() + " " + port
@@ -122,7 +109,7 @@ namespace Medical.Tests
                     for (int i = 0; i < 100 && !Listening(port); i++)
                         Thread.Sleep(100);
                     Assert.True(new Company().AddCompany(cs, copy, "Copy Ambulance"));
-                    Sql(cs, "UPDATE COMPANYINFO SET CITY = 'Houston' WHERE COMPANYNAME = 'Copy Ambulance'");
+                    TestSupport.Sql("UPDATE COMPANYINFO SET CITY = 'Houston' WHERE COMPANYNAME = 'Copy Ambulance'");
                     Assert.True(new Company().UpdateCompany(cs, copy, "Copy Ambulance"));
                     DataRow row = new BL_COMPANYINFO { ConnectionString = copy }.FetchDataSet("COMPANYNAME", "Copy Ambulance").Tables[0].Rows[0];
                     Assert.Equal("Houston", row["CITY"]);
