@@ -195,7 +195,7 @@ namespace AdminSettings
                 bool added = du.Text == b.l("UwBhAHYAZQA=");
                 if (added ? obj.Add() : obj.Update(ApplicationBase.T("TABPAEMAQQBUAEkATwBOAF8ATgBBAE0ARQA="), es))
                 {
-                    MessageBox.Show(added ? b.l("SQBuAGYAbwByAG0AYQB0AGkAbwBuACAAYQBkAGQAZQBkACAAcwB1AGMAYwBlAHMAcwBmAHUAbABsAHkALgA=") : b.l("SQBuAGYAbwByAG0AYQB0AGkAbwBuACAAdQBwAGQAYQB0AGUAZAAgAHMAdQBjAGMAZQBzAHMAZgB1AGwAbAB5AC4A"), session.MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    ShowSaved(added);
                     ClearLocationControls();
                     dgvLocation();
                 }
@@ -204,6 +204,12 @@ namespace AdminSettings
             {
                 ErrorLogger.addNewLogEntry(b.l("QQBkAG0AaQBuAFMAZQB0AHQAaQBuAGcAcwA="), b.l("QQBkAG0AaQBuAF8ATQBhAHMAdABlAHIA"), "OnLocationSave", ex.Message);
             }
+        }
+
+        /// <summary>The message of a record added (the Save caption) or updated.</summary>
+        private void ShowSaved(bool added)
+        {
+            MessageBox.Show(added ? b.l("SQBuAGYAbwByAG0AYQB0AGkAbwBuACAAYQBkAGQAZQBkACAAcwB1AGMAYwBlAHMAcwBmAHUAbABsAHkALgA=") : b.l("SQBuAGYAbwByAG0AYQB0AGkAbwBuACAAdQBwAGQAYQB0AGUAZAAgAHMAdQBjAGMAZQBzAHMAZgB1AGwAbAB5AC4A"), session.MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         private void OnInsuranceSave(object sender, EventArgs e)
@@ -217,7 +223,7 @@ namespace AdminSettings
                 bool added = GTRX0CKlnC.Text == b.l("UwBhAHYAZQA=");
                 if (added ? obj.Add() : obj.Update(ApplicationBase.T("QwBPAF8ATgBBAE0ARQA="), CompanyName))
                 {
-                    MessageBox.Show(added ? b.l("SQBuAGYAbwByAG0AYQB0AGkAbwBuACAAYQBkAGQAZQBkACAAcwB1AGMAYwBlAHMAcwBmAHUAbABsAHkALgA=") : b.l("SQBuAGYAbwByAG0AYQB0AGkAbwBuACAAdQBwAGQAYQB0AGUAZAAgAHMAdQBjAGMAZQBzAHMAZgB1AGwAbAB5AC4A"), session.MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    ShowSaved(added);
                     ClearInsuControls();
                     LoadInsuranceCompanies();
                 }
@@ -328,7 +334,7 @@ namespace AdminSettings
                         sign.Add();
                         signFile = null;
                     }
-                    MessageBox.Show(added ? b.l("SQBuAGYAbwByAG0AYQB0AGkAbwBuACAAYQBkAGQAZQBkACAAcwB1AGMAYwBlAHMAcwBmAHUAbABsAHkALgA=") : b.l("SQBuAGYAbwByAG0AYQB0AGkAbwBuACAAdQBwAGQAYQB0AGUAZAAgAHMAdQBjAGMAZQBzAHMAZgB1AGwAbAB5AC4A"), session.MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    ShowSaved(added);
                     ClearEmpControls();
                     oKSp9Rrsey.Image = null;
                     LoadEmployees();
