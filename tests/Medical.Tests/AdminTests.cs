@@ -103,21 +103,13 @@ namespace Medical.Tests
             Control<TextBox>("lxFpBakBZV").Text = "secret";
             Control<TextBox>("CMtt6Vy3HC").Text = "JOHN";
             Control<TextBox>("cz").Text = "DOE";
-            Timer pad = new Timer { Interval = 50 };
-            pad.Tick += delegate
+            TestSupport.InDialog<esSDKSample.frmSDKSample>(() => Control<Button>("ci").PerformClick(), dialog =>
             {
-                Form dialog = Application.OpenForms.OfType<esSDKSample.frmSDKSample>().FirstOrDefault();
-                if (dialog == null)
-                    return;
-                pad.Stop();
                 TestSupport.Call(dialog, "OnPadMouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
                 TestSupport.Call(dialog, "OnPadMouseMove", null, new MouseEventArgs(MouseButtons.Left, 0, 120, 60, 0));
                 TestSupport.Call(dialog, "OnPadMouseUp", null, new MouseEventArgs(MouseButtons.Left, 1, 120, 60, 0));
                 TestSupport.Field<Button>(dialog, "okButton").PerformClick();
-            };
-            pad.Start();
-            Control<Button>("ci").PerformClick();
-            pad.Dispose();
+            });
             Assert.NotNull(Control<PictureBox>("oKSp9Rrsey").Image);
             Click("nmup4bMIil");
 

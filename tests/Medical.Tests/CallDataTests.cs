@@ -52,25 +52,6 @@ namespace Medical.Tests
             }
         }
 
-        /// <summary>Runs open, filling the dialog of type T with fill as soon as it shows; message boxes get answer.</summary>
-        static void WithDialog<T>(Action open, Action<T> fill, DialogResult answer = DialogResult.OK) where T : Form
-        {
-            using (Timer timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += delegate
-                {
-                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
-                    if (dialog == null)
-                        return;
-                    timer.Stop();
-                    try { fill(dialog); }
-                    finally { dialog.Close(); }
-                };
-                timer.Start();
-                TestSupport.AnswerMessageBoxes(open, answer);
-            }
-        }
-
         static void SelectRow(DataGridView grid, Func<DataGridViewRow, bool> which)
         {
             Application.DoEvents();
@@ -130,7 +111,7 @@ namespace Medical.Tests
                 TestSupport.Call(form, loader, call, history);
                 SelectRow(history, row => true);
 
-                WithDialog<DenailForm>(() => Control<ToolStripMenuItem>(form, editItem).PerformClick(), dialog =>
+                TestSupport.InDialog<DenailForm>(() => Control<ToolStripMenuItem>(form, editItem).PerformClick(), dialog =>
                 {
                     Control<TextBox>(dialog, "reasonBox").Text = "no papers";
                     Control<Button>(dialog, "okButton").PerformClick();
@@ -193,7 +174,7 @@ namespace Medical.Tests
                 SelectRow(Control<DataGridView>(form, "KTLQqoLCOJ"), row => row.Cells["OLDID"].Value.ToString() == id.ToString());
                 NewOldCall edited = null;
                 string[] shown = null;
-                WithDialog<NewOldCall>(() => Control<Button>(form, "RZamP3ILgL").PerformClick(), dialog =>
+                TestSupport.InDialog<NewOldCall>(() => Control<Button>(form, "RZamP3ILgL").PerformClick(), dialog =>
                 {
                     edited = dialog;
                     shown = new[] { Control<TextBox>(dialog, "txtCallNumber").Text, Control<TextBox>(dialog, "txtTotalMiles").Text };

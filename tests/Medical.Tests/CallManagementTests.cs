@@ -157,13 +157,8 @@ namespace Medical.Tests
                 CallManagement form = Open(main);
                 ShowTab(form, 10, false);
                 Control<ComboBox>(form, "j73QOv6OCX").SelectedIndex = 0;
-                Timer fill = new Timer { Interval = 50 };
-                fill.Tick += delegate
+                TestSupport.InDialog<NewOldCall>(() => Control<Button>(form, "mu").PerformClick(), dialog =>
                 {
-                    NewOldCall dialog = Application.OpenForms.OfType<NewOldCall>().FirstOrDefault();
-                    if (dialog == null)
-                        return;
-                    fill.Stop();
                     TestSupport.Field<TextBox>(dialog, "txtCallNumber").Text = number;
                     foreach (string name in new[] { "cmbPatients", "cmbLocations", "cmbDestinations", "cmbCallType", "cmbDriver", "cmbMedic", "cmbPIns" })
                     {
@@ -175,10 +170,7 @@ namespace Medical.Tests
                     TestSupport.Field<TextBox>(dialog, "txtEndingMiles").Text = "25";
                     TestSupport.Field<TextBox>(dialog, "txtTotalMiles").Text = "15";
                     TestSupport.Field<Button>(dialog, "btSave").PerformClick();
-                };
-                fill.Start();
-                TestSupport.AnswerMessageBoxes(() => Control<Button>(form, "mu").PerformClick(), DialogResult.No);
-                fill.Dispose();
+                }, DialogResult.No);
 
                 DataTable oldCalls = (DataTable)Control<DataGridView>(form, "KTLQqoLCOJ").DataSource;
                 Assert.Contains(number, oldCalls.Rows.Cast<DataRow>().Select(row => row["CALLNUMBER"].ToString()));

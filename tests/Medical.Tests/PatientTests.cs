@@ -130,20 +130,11 @@ namespace Medical.Tests
             try
             {
                 Add_Patient form = Open(main);
-                using (Timer timer = new Timer { Interval = 50 })
+                TestSupport.InDialog<AddInsurance>(() => Get<Button>(form, "buAdd").PerformClick(), dialog =>
                 {
-                    timer.Tick += delegate
-                    {
-                        AddInsurance dialog = Application.OpenForms.OfType<AddInsurance>().FirstOrDefault();
-                        if (dialog == null || !dialog.Visible)
-                            return;
-                        timer.Stop();
-                        TestSupport.Field<TextBox>(dialog, "txtInsuranceName").Text = "Blue Shield West";
-                        TestSupport.Field<Button>(dialog, "btnAdd").PerformClick();
-                    };
-                    timer.Start();
-                    Get<Button>(form, "buAdd").PerformClick();
-                }
+                    TestSupport.Field<TextBox>(dialog, "txtInsuranceName").Text = "Blue Shield West";
+                    TestSupport.Field<Button>(dialog, "btnAdd").PerformClick();
+                });
                 ComboBox insurer = Get<ComboBox>(form, "cmbPriInsu");
                 Assert.Equal("Blue Shield West", insurer.Text);
                 Assert.Contains("Blue Shield West", insurer.Items.Cast<object>().Select(item => item.ToString()));

@@ -94,29 +94,6 @@ namespace Medical.Tests
             }
         }
 
-        /// <summary>Runs open, which shows a dialog of type T; acts once on that dialog, then closes it should it stay open.
-        /// Message boxes are answered with answer; returns their texts.</summary>
-        static List<string> InDialog<T>(Action open, Action<T> act, DialogResult answer = DialogResult.OK) where T : Form
-        {
-            bool acted = false;
-            using (Timer driver = new Timer { Interval = 100 })
-            {
-                driver.Tick += delegate
-                {
-                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
-                    if (dialog == null || Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm"))
-                        return;
-                    if (acted)
-                        dialog.Close();
-                    else
-                        act(dialog);
-                    acted = true;
-                };
-                driver.Start();
-                return TestSupport.AnswerMessageBoxes(open, answer);
-            }
-        }
-
         static void Menu(MainForm main, string item)
         {
             TestSupport.Field<ToolStripMenuItem>(main, item).PerformClick();
@@ -125,7 +102,7 @@ namespace Medical.Tests
         /// <summary>The dispatch log sheet from the main menu: the list item of that index picked in its dialog, then OK.</summary>
         static List<string> DispatchLogSheetFor(MainForm main, Func<ComboBox, int> item)
         {
-            return InDialog<DispatchLogSheet>(() => Menu(main, "menuDispatchLogSheet"), sheet =>
+            return TestSupport.InDialog<DispatchLogSheet>(() => Menu(main, "menuDispatchLogSheet"), sheet =>
             {
                 ComboBox patients = TestSupport.Field<ComboBox>(sheet, "cmbPatient");
                 patients.SelectedIndex = item(patients);
@@ -175,7 +152,7 @@ namespace Medical.Tests
         /// returns the RUN_IDs the report lists.</summary>
         static string[] DenialReport(MainForm main, string patient, string location, int stage, bool runDates)
         {
-            Assert.Empty(InDialog<DenialFilter>(() => Menu(main, "menuDenialReport"), filter =>
+            Assert.Empty(TestSupport.InDialog<DenialFilter>(() => Menu(main, "menuDenialReport"), filter =>
             {
                 ComboBox patients = TestSupport.Field<ComboBox>(filter, "cmbPatient"), locations = TestSupport.Field<ComboBox>(filter, "cmbLocation");
                 patients.SelectedIndex = patients.FindString(patient);
@@ -230,7 +207,7 @@ namespace Medical.Tests
                 TestSupport.Field<TabControl>(calls, "rGxiws071E").SelectedIndex = 10;
                 TextBox callNumber = null;
 
-                List<string> boxes = InDialog<NewOldCall>(() => TestSupport.Field<Button>(calls, "mu").PerformClick(), dialog =>
+                List<string> boxes = TestSupport.InDialog<NewOldCall>(() => TestSupport.Field<Button>(calls, "mu").PerformClick(), dialog =>
                 {
                     callNumber = TestSupport.Field<TextBox>(dialog, "txtCallNumber");
                     callNumber.Text = number.ToString();

@@ -55,6 +55,29 @@ namespace Medical.Tests
             return texts;
         }
 
+        /// <summary>Runs open, which shows a dialog of type T; acts once on that dialog, then closes it should it stay open.
+        /// Message boxes are answered with answer; returns their texts.</summary>
+        public static List<string> InDialog<T>(Action open, Action<T> act, DialogResult answer = DialogResult.OK) where T : Form
+        {
+            bool acted = false;
+            using (Timer driver = new Timer { Interval = 100 })
+            {
+                driver.Tick += delegate
+                {
+                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+                    if (dialog == null || !dialog.Visible || Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm"))
+                        return;
+                    if (acted)
+                        dialog.Close();
+                    else
+                        act(dialog);
+                    acted = true;
+                };
+                driver.Start();
+                return AnswerMessageBoxes(open, answer);
+            }
+        }
+
         /// <summary>Test data put in place or read, the values as parameters @p0, @p1, ...</summary>
         public static object Sql(string sql, params object[] values)
         {
