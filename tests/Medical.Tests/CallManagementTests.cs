@@ -174,6 +174,12 @@ namespace Medical.Tests
 
                 DataTable oldCalls = (DataTable)Control<DataGridView>(form, "KTLQqoLCOJ").DataSource;
                 Assert.Contains(number, oldCalls.Rows.Cast<DataRow>().Select(row => row["CALLNUMBER"].ToString()));
+
+                Control<DateTimePicker>(form, "qpkQbbFffh").Value = DateTime.Today.AddDays(-3);
+                Control<DateTimePicker>(form, "WFWQKkYR3Q").Value = DateTime.Today.AddDays(1);
+                Control<Button>(form, "MlqQfdVWg6").PerformClick();
+                oldCalls = (DataTable)Control<DataGridView>(form, "KTLQqoLCOJ").DataSource;
+                Assert.Contains(number, oldCalls.Rows.Cast<DataRow>().Select(row => row["CALLNUMBER"].ToString()));
             }
             finally
             {

@@ -189,7 +189,7 @@ namespace Medical
         private void PaymentReviewShow_Click(object sender, EventArgs e)
         {
             if (rGxiws071E.SelectedIndex == 10)
-                aSvZsxC5f2(qpkQbbFffh.Value.ToString(b.l("TQBNAC8AZABkAC8AeQB5AHkAeQA=")), WFWQKkYR3Q.Value.ToString(b.l("TQBNAC8AZABkAC8AeQB5AHkAeQA=")), j73QOv6OCX.Text);
+                Oc95jJ845();
         }
 
         private void CallsGrid_CellClick(object sender, DataGridViewCellEventArgs e)
