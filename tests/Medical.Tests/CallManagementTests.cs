@@ -36,11 +36,11 @@ namespace Medical.Tests
 
         static T Control<T>(CallManagement form, string name) { return TestSupport.Field<T>(form, name); }
 
-        static long[] Listed(CallManagement form)
+        static long[] Listed(CallManagement form, string column = "RUN_ID")
         {
             Application.DoEvents();
             DataTable table = (DataTable)Control<DataGridView>(form, "KTLQqoLCOJ").DataSource;
-            return table == null ? new long[0] : table.Rows.Cast<DataRow>().Select(row => Convert.ToInt64(row["RUN_ID"])).ToArray();
+            return table == null ? new long[0] : table.Rows.Cast<DataRow>().Select(row => Convert.ToInt64(row[column])).ToArray();
         }
 
         static void ShowTab(CallManagement form, int tab, bool refresh)
@@ -172,14 +172,12 @@ namespace Medical.Tests
                     TestSupport.Field<Button>(dialog, "btSave").PerformClick();
                 }, DialogResult.No);
 
-                DataTable oldCalls = (DataTable)Control<DataGridView>(form, "KTLQqoLCOJ").DataSource;
-                Assert.Contains(number, oldCalls.Rows.Cast<DataRow>().Select(row => row["CALLNUMBER"].ToString()));
+                Assert.Contains(long.Parse(number), Listed(form, "CALLNUMBER"));
 
                 Control<DateTimePicker>(form, "qpkQbbFffh").Value = DateTime.Today.AddDays(-3);
                 Control<DateTimePicker>(form, "WFWQKkYR3Q").Value = DateTime.Today.AddDays(1);
                 Control<Button>(form, "MlqQfdVWg6").PerformClick();
-                oldCalls = (DataTable)Control<DataGridView>(form, "KTLQqoLCOJ").DataSource;
-                Assert.Contains(number, oldCalls.Rows.Cast<DataRow>().Select(row => row["CALLNUMBER"].ToString()));
+                Assert.Contains(long.Parse(number), Listed(form, "CALLNUMBER"));
             }
             finally
             {
