@@ -26,10 +26,13 @@ namespace Medical.Tests
         }
 
         [Fact]
-        public void UpdateCheckOfARemoteFileWithoutAVersionFails()
+        public void UpdateCheckOfARemoteFileWithoutAVersionFailsAndItsUrlGivesWayToTheOneSet()
         {
             DownloadUpdate update = new DownloadUpdate(VersionFile("<URL>http://localhost/setup.exe</URL>"));
             Assert.Throws<ArgumentException>(() => update.CheckforUpdate());
+            Assert.Equal("http://localhost/setup.exe", update.ApplicationURL);
+            update.ApplicationURL = "http://localhost/other.exe";
+            Assert.Equal("http://localhost/other.exe", update.ApplicationURL);
         }
 
         [Fact]

@@ -30,7 +30,7 @@ namespace ApplicationUpdater
         public string ApplicationURL
         {
             get { return _ApplicationURL; }
-            set { _ApplicationURL = GetApplicationURL(); }
+            set { _ApplicationURL = value; }
         }
 
         #endregion
@@ -49,8 +49,8 @@ namespace ApplicationUpdater
             {
                 doc.Load(_startupPath.Substring(0, _startupPath.LastIndexOf('\\')) + TextUtilities.DecodeBase64Unicode("XABBAHAAcABsAGkAYwBhAHQAaQBvAG4AUwB0AGEAcgB0AGUAcgAuAEMAbwBuAGYAaQBnAA=="));
                 XmlNode version = doc.SelectSingleNode("Version");
+                curVersion = new Version(version.InnerText);
                 this.CurrentVersion = version.InnerText;
-                curVersion = new Version(this.CurrentVersion);
                 return curVersion;
             }
             catch (Exception ex)
@@ -62,11 +62,11 @@ namespace ApplicationUpdater
 
         public Version GetUpdateVersion()
         {
-            WebClient client = new WebClient();
-            Stream stream = client.OpenRead(_CheckUpdateUrl);
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
-            doc.Load(stream);
+            using (WebClient client = new WebClient())
+            using (Stream stream = client.OpenRead(_CheckUpdateUrl))
+                doc.Load(stream);
             try
             {
                 XmlNode version = doc.SelectSingleNode("Version");
@@ -89,11 +89,11 @@ namespace ApplicationUpdater
         public string GetApplicationURL()
         {
             string url = "";
-            WebClient client = new WebClient();
-            Stream stream = client.OpenRead(_CheckUpdateUrl);
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
-            doc.Load(stream);
+            using (WebClient client = new WebClient())
+            using (Stream stream = client.OpenRead(_CheckUpdateUrl))
+                doc.Load(stream);
             try
             {
                 XmlNode version = doc.SelectSingleNode("URL");
