@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
@@ -174,7 +175,7 @@ namespace Medical.Tests
                 SelectRow(Control<DataGridView>(form, "KTLQqoLCOJ"), row => row.Cells["OLDID"].Value.ToString() == id.ToString());
                 NewOldCall edited = null;
                 string[] shown = null;
-                TestSupport.InDialog<NewOldCall>(() => Control<Button>(form, "RZamP3ILgL").PerformClick(), dialog =>
+                List<string> boxes = TestSupport.InDialog<NewOldCall>(() => Control<Button>(form, "RZamP3ILgL").PerformClick(), dialog =>
                 {
                     edited = dialog;
                     shown = new[] { Control<TextBox>(dialog, "txtCallNumber").Text, Control<TextBox>(dialog, "txtTotalMiles").Text };
@@ -185,9 +186,14 @@ namespace Medical.Tests
                             combo.SelectedIndex = combo.Items.Add("Test " + name);
                     }
                     Control<RadioButton>(dialog, "rdPaid").Checked = true;
+                    // a call number mistyped: the update fails and says so, and the form stays open to save the edits again
+                    Control<TextBox>(dialog, "txtCallNumber").Text = id + "x";
+                    Control<Button>(dialog, "btSave").PerformClick();
+                    Control<TextBox>(dialog, "txtCallNumber").Text = id.ToString();
                     Control<Button>(dialog, "btSave").PerformClick();
                 });
                 Assert.Equal(new[] { id.ToString(), "15" }, shown);
+                Assert.Equal(2, boxes.Count);  // the failed update's message, then the saved one's
                 Assert.True(edited.isEdited);
                 Assert.Equal(edited.paymentStage, TestSupport.Sql("SELECT STAGE FROM OLDCALLSMG WHERE OLDID = @p0", id));
             });

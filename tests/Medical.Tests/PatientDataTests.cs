@@ -77,17 +77,18 @@ namespace Medical.Tests
         [Fact]
         public void ALifetimeSignatureIsFetchedUpdatedFoundAndRemoved()
         {
-            // Add cannot write the row: its statement's value separators are empty hidden strings.
-            TestSupport.Sql("INSERT INTO LIFETIME_SIGNATURE (SIGNFORM_ID, PATIENT_ID, FILENAME) VALUES (41, 4, 'a.pdf')");
+            // Add cannot write the row, and says so: its statement's value separators are empty hidden strings.
             DL_LIFETIME_SIGNATURE signatures = new DL_LIFETIME_SIGNATURE { ConnectionString = cs };
-            BL_LIFETIME_SIGNATURE form = new BL_LIFETIME_SIGNATURE { PATIENT_ID = 5, fileName = "b.pdf" };
+            BL_LIFETIME_SIGNATURE form = new BL_LIFETIME_SIGNATURE { SIGNFORM_ID = 41, PATIENT_ID = 5, fileName = "O'Neil.pdf" };
+            Assert.False(signatures.Add(form));
+            TestSupport.Sql("INSERT INTO LIFETIME_SIGNATURE (SIGNFORM_ID, PATIENT_ID, FILENAME) VALUES (41, 4, 'a.pdf')");
             Assert.True(signatures.UpdateBlob(form, "SIGNFORM_ID", "41", new byte[] { 9 }));
             Assert.True(signatures.UpdatePatient_ID(form, "SIGNFORM_ID", "41"));
-            DataRow row = signatures.FetchDataSet("SIGNFORM_ID", "41").Tables[0].Rows[0];
-            Assert.Equal("b.pdf", row["FILENAME"]);
+            DataRow row = signatures.FetchDataSet("FILENAME", "O'Neil.pdf").Tables[0].Rows[0];
+            Assert.Equal(41L, row["SIGNFORM_ID"]);
             Assert.Equal(new byte[] { 9 }, row["FORM_ATTACH"]);
             Assert.True(signatures.isFormExist(5));
-            signatures.Remove("SIGNFORM_ID", "41");
+            Assert.True(signatures.Remove("FILENAME", "O'Neil.pdf"));
             Assert.False(signatures.isFormExist(5));
         }
 

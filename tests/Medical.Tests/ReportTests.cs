@@ -99,19 +99,19 @@ namespace Medical.Tests
             TestSupport.Field<ToolStripMenuItem>(main, item).PerformClick();
         }
 
-        /// <summary>The dispatch log sheet from the main menu: the list item of that index picked in its dialog, then OK.</summary>
+        /// <summary>The dispatch log sheet from the main menu: the text of the list item of that index typed in its dialog, then OK.</summary>
         static List<string> DispatchLogSheetFor(MainForm main, Func<ComboBox, int> item)
         {
             return TestSupport.InDialog<DispatchLogSheet>(() => Menu(main, "menuDispatchLogSheet"), sheet =>
             {
                 ComboBox patients = TestSupport.Field<ComboBox>(sheet, "cmbPatient");
-                patients.SelectedIndex = item(patients);
+                TestSupport.Type(patients, (string)patients.Items[item(patients)]);
                 TestSupport.Field<Glass.GlassButton>(sheet, "okButton").PerformClick();
             });
         }
 
         [Fact]
-        public void TheDispatchLogSheetOfOnePatientOpensTheViewerButStopsAtTheLostColumnType()
+        public void TheDispatchLogSheetOfATypedPatientOpensTheViewerButStopsAtTheLostColumnTypeAndIsLogged()
         {
             MainForm main = TestSupport.SignIn();
             try
@@ -123,7 +123,7 @@ namespace Medical.Tests
                 Assert.Empty(boxes);
                 ReportViewer viewer = main.MdiChildren.OfType<ReportViewer>().Single();
                 Assert.Null(Shown(viewer).ReportSource);
-                Assert.Empty(logged);
+                Assert.Contains(logged, line => line.Contains("dataType"));
             }
             finally
             {
@@ -148,14 +148,14 @@ namespace Medical.Tests
             }
         }
 
-        /// <summary>Reports > Denial report with a patient, a location, a stage item and, when runDates, the dates around today;
+        /// <summary>Reports > Denial report with a patient (typed), a location, a stage item and, when runDates, the dates around today;
         /// returns the RUN_IDs the report lists.</summary>
         static string[] DenialReport(MainForm main, string patient, string location, int stage, bool runDates)
         {
             Assert.Empty(TestSupport.InDialog<DenialFilter>(() => Menu(main, "menuDenialReport"), filter =>
             {
                 ComboBox patients = TestSupport.Field<ComboBox>(filter, "cmbPatient"), locations = TestSupport.Field<ComboBox>(filter, "cmbLocation");
-                patients.SelectedIndex = patients.FindString(patient);
+                TestSupport.Type(patients, (string)patients.Items[patients.FindString(patient)]);
                 locations.SelectedIndex = locations.FindStringExact(location);
                 TestSupport.Field<ComboBox>(filter, "cmbStage").SelectedIndex = stage;
                 TestSupport.Field<DateTimePicker>(filter, "dtpFrom").Value = DateTime.Today.AddDays(-1);

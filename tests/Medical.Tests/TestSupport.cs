@@ -91,6 +91,12 @@ namespace Medical.Tests
             }
         }
 
+        /// <summary>Text typed into a combo box's edit field (Mono's inner text box): the list's selection stays as it was.</summary>
+        public static void Type(ComboBox box, string text)
+        {
+            Field<TextBox>(box, "textbox_ctrl").Text = text;
+        }
+
         public static T Field<T>(object target, string name)
         {
             return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(target);

@@ -284,8 +284,8 @@ namespace AddPatient{
 				if(ds != null) {
 					if(ds.Tables[0] != null) {
 						if(ds.Tables[0].Rows.Count >0) {
-							System.IO.FileStream FS = new System.IO.FileStream(System.IO.Path.GetTempPath() + imageTemp,System.IO.FileMode.Create);
 							byte[] byData  = (byte[])ds.Tables[0].Rows[0][b.l("QQBUAFQAQQBDAEgAXwBGAE8AUgBGAEEAQwBFAFMASABFAEUAVAA=")];
+							System.IO.FileStream FS = new System.IO.FileStream(System.IO.Path.GetTempPath() + imageTemp,System.IO.FileMode.Create);
 							FS.Write(byData,0,System.Convert.ToInt32(byData.Length));
 							FS.Seek(0,System.IO.SeekOrigin.Begin);
 							FS.Close();					

@@ -25,7 +25,11 @@ namespace AdminSettings
                     signFile = oEnrolment.filePath;
                     if (File.Exists(signFile))
                     {
-                        oKSp9Rrsey.Image = new Bitmap(signFile);
+                        Image shown = oKSp9Rrsey.Image;
+                        using (Image drawn = Image.FromFile(signFile))
+                            oKSp9Rrsey.Image = new Bitmap(drawn);
+                        if (shown != null)
+                            shown.Dispose();
                     }
                 }
             }
@@ -47,8 +51,10 @@ namespace AdminSettings
                         {
                             BL_EMPLOYEE_SIGN Bl = new BL_EMPLOYEE_SIGN();
                             Bl.ConnectionString = session.connectionString;
-                            Bl.Remove(Emp_Sign_Constants.LOGIN_NAME, KoWpAuZmuh.Text.Trim());
-                            oKSp9Rrsey.Image = null;
+                            if (Bl.Remove(Emp_Sign_Constants.LOGIN_NAME, KoWpAuZmuh.Text.Trim()))
+                                oKSp9Rrsey.Image = null;
+                            else
+                                MessageBox.Show(b.l(""), session.MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
                 }
@@ -98,7 +104,7 @@ namespace AdminSettings
         {
             try
             {
-                if (cbo_Name.Text.Trim() == "")
+                if (cbo_Name.Text.Trim() == "" || cbo_Name.Text.Trim() == b.l("LQAtAC0AUwBlAGwAZQBjAHQALQAtAC0A"))
                 {
                     MessageBox.Show(b.l("UwBlAGwAZQBjAHQAIAB1AG4AaQB0ACAAbgBhAG0AZQAgAGYAcgBvAG0AIAB0AGgAZQAgAGwAaQBzAHQALgA="), session.MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     cbo_Name.Focus();
@@ -175,6 +181,7 @@ namespace AdminSettings
             }
             catch
             {
+                MessageBox.Show("The record could not be saved.", session.MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -345,7 +352,7 @@ namespace AdminSettings
         {
             try
             {
-                if (tabSearchValue.Text.Trim() == "")
+                if (tabSearchValue.Text.Trim() == "" || tabSearchValue.Text.Trim() == b.l("LQAtAC0AUwBlAGwAZQBjAHQALQAtAC0A"))
                 {
                     MessageBox.Show(b.l("UwBlAGwAZQBjAHQAIAB1AG4AaQB0ACAAbgBhAG0AZQAgAGYAcgBvAG0AIAB0AGgAZQAgAGwAaQBzAHQALgA="), session.MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     tabSearchValue.Focus();
@@ -412,17 +419,22 @@ namespace AdminSettings
                         }
                         else
                         {
-                            objUnitMaintenance.Update(b.l("TQBBAEkATgBUAEUATgBBAE4AQwBFAF8ASQBEAA=="), MC_id);
-                            MessageBox.Show(b.l("SQBuAGYAbwByAG0AYQB0AGkAbwBuACAAdQBwAGQAYQB0AGUAZAAgAHMAdQBjAGMAZQBzAHMAZgB1AGwAbAB5AC4A"), session.MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                            LoadUnitMaintenance();
-                            ClearMaintenanceControls();
-                            btn_clclctnSave.Text = b.l("UwBhAHYAZQA=");
+                            if (objUnitMaintenance.Update(b.l("TQBBAEkATgBUAEUATgBBAE4AQwBFAF8ASQBEAA=="), MC_id))
+                            {
+                                MessageBox.Show(b.l("SQBuAGYAbwByAG0AYQB0AGkAbwBuACAAdQBwAGQAYQB0AGUAZAAgAHMAdQBjAGMAZQBzAHMAZgB1AGwAbAB5AC4A"), session.MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                LoadUnitMaintenance();
+                                ClearMaintenanceControls();
+                                btn_clclctnSave.Text = b.l("UwBhAHYAZQA=");
+                            }
+                            else
+                                MessageBox.Show("The record could not be saved.", session.MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
                 }
             }
             catch
             {
+                MessageBox.Show("The record could not be saved.", session.MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -231,7 +231,7 @@ namespace AdminSettings
                     if (mayb2D7EHs.SelectedRows.Count == 1)
                     {
                         General ge = new General();
-                        DataSet editModeDataSet = ge.GetEditModeValue(session.connectionString, ApplicationBase.T("TABPAEMAQQBUAEkATwBOAA=="), ApplicationBase.T("TABPAEMAQQBUAEkATwBOAF8ATgBBAE0ARQA="), es.ToString());
+                        DataSet editModeDataSet = ge.GetEditModeValue(session.connectionString, ApplicationBase.T("TABPAEMAQQBUAEkATwBOAA=="), ApplicationBase.T("TABPAEMAQQBUAEkATwBOAF8ATgBBAE0ARQA="), mayb2D7EHs.SelectedRows[0].Cells[1].Value.ToString());
                         
                         int editMode;
                         string editModeUserName;

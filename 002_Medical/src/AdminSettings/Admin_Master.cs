@@ -19,8 +19,8 @@ namespace AdminSettings
         protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
         {
             Graphics g = e.Graphics;
-            System.Drawing.Drawing2D.LinearGradientBrush br = new System.Drawing.Drawing2D.LinearGradientBrush(new Point(0, 0), new Point(this.Width, 0), SystemColors.MenuBar, Color.White);
-            g.FillRectangle(br, this.ClientRectangle);
+            using (System.Drawing.Drawing2D.LinearGradientBrush br = new System.Drawing.Drawing2D.LinearGradientBrush(new Point(0, 0), new Point(this.Width, 0), SystemColors.MenuBar, Color.White))
+                g.FillRectangle(br, this.ClientRectangle);
         }
 
 

@@ -205,7 +205,8 @@ namespace Medical
 							{
 								BL_RUN_REPORT runReport = new BL_RUN_REPORT();
 								runReport.ConnectionString = connectionString;
-								runReport.Update(runIds[i].ToString(), b.l("MQA="), this.session.userCode.ToString());
+								if (!runReport.Update(runIds[i].ToString(), b.l("MQA="), this.session.userCode.ToString()))
+									MessageBox.Show(b.l(""), this.session.MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
 							}
 							cTs34E4K9();
 						}

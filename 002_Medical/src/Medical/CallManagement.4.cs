@@ -217,8 +217,9 @@ System.Convert.FromBase64String("")), error.Message); }
                     }
                     this.Cursor = Cursors.Default;
                 }
-                catch
+                catch (Exception ex)
                 {
+                    Log("pk", ex);
                 }
             }
             else if (rGxiws071E.SelectedIndex == 9)
@@ -274,6 +275,7 @@ System.Convert.FromBase64String("")), System.Text.Encoding.Unicode.GetString(
 System.Convert.FromBase64String("")), error.Message);
                 }
             }
+            this.Cursor = Cursors.Default;
         }
         private void xUHiqq1DYq(object sender, EventArgs e)
         {
@@ -325,7 +327,7 @@ System.Convert.FromBase64String("TQBNAC8AZABkAC8AeQB5AHkAeQA=")) ), WFWQKkYR3Q.V
 System.Text.Encoding.Unicode.GetString(
 System.Convert.FromBase64String("TQBNAC8AZABkAC8AeQB5AHkAeQA=")) ), j73QOv6OCX.Text);
             }
-            catch { }
+            catch (Exception ex) { Log("xUHiqq1DYq", ex); }
         }
         private void MuOiQsCJ0V(object sender, EventArgs e)
         {
@@ -346,7 +348,7 @@ System.Convert.FromBase64String("TQBNAC8AZABkAC8AeQB5AHkAeQA=")) ), j73QOv6OCX.T
                         else if (rGxiws071E.SelectedIndex == 8) EvdE1avwu(KTLQqoLCOJ.SelectedRows[0].Index);
                         else if (rGxiws071E.SelectedIndex == 10) LqSZlgIrle(KTLQqoLCOJ.SelectedRows[0].Index);
                     }
-                    catch { }
+                    catch (Exception ex) { Log("MuOiQsCJ0V", ex); }
                 }
             }
             catch (Exception ex) { ErrorLogger.addNewLogEntry(System.Text.Encoding.Unicode.GetString(
@@ -381,8 +383,9 @@ System.Convert.FromBase64String("")), ex.Message); }
             {
                 if (e.KeyChar == '\r' ) qICZ2ERKaT(KTLQqoLCOJ) ;
             }
-            catch
+            catch (Exception ex)
             {
+                Log("sSNigwNi1E", ex);
             }
         }
         private void pm(object sender, MouseEventArgs e)

@@ -91,8 +91,10 @@ namespace Medical
                     cGlOBFORXM(rNlQFuUHvC.Text.Trim());
                     this.Cursor = Cursors.Default;
                 }
-                catch
+                catch (Exception ex)
                 {
+                    this.Cursor = Cursors.Default;
+                    Log("SearchCheque_Click", ex);
                 }
             }
         }
@@ -146,6 +148,8 @@ namespace Medical
         {
             try
             {
+                if (AfqQnPTx3q.SelectedRows.Count == 0)
+                    return;
                 //To check that sync process is not running
                 SyncForm SynF = new SyncForm();
                 if (!SynF.CheckSyncProcess(session.connectionString))
@@ -174,6 +178,8 @@ namespace Medical
             }
             catch
             {
+                MessageBox.Show(b.l("RgBhAGkAbABlAGQAIAB0AG8AIABkAGUAbABlAHQAZQAgAHMAZQBsAGUAYwB0AGUAZAAgAGQAZQBuAGkAYQBsACAAaABpAHMAdABvAHIAeQAuAA=="),
+                    session.MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 

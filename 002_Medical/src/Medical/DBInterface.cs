@@ -18,11 +18,15 @@ namespace Medical
             return Execute(sql, connectionString, delegate { }, "updateDatabase");
         }
 
-        /// <summary>Runs a statement whose one @ parameter takes the blob.</summary>
-        public bool updateDatabaseSingleBlob(string sql, string connectionString, byte[] blob)
+        /// <summary>Runs a statement whose first @ parameter takes the blob; moreParameters gives any others.</summary>
+        public bool updateDatabaseSingleBlob(string sql, string connectionString, byte[] blob, Action<SqlCommand> moreParameters = null)
         {
-            return Execute(sql, connectionString,
-                command => command.Parameters.Add(Regex.Match(sql, @"@\w+").Value, SqlDbType.VarBinary, -1).Value = blob, "updateDatabaseSingleBlob");
+            return Execute(sql, connectionString, command =>
+            {
+                command.Parameters.Add(Regex.Match(sql, @"@\w+").Value, SqlDbType.VarBinary, -1).Value = blob;
+                if (moreParameters != null)
+                    moreParameters(command);
+            }, "updateDatabaseSingleBlob");
         }
 
         /// <summary>Reads a statement whose parameters addParameters gives.</summary>

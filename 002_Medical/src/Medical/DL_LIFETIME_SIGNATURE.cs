@@ -18,15 +18,16 @@ namespace Medical
         private string formAttach = "";
         private string fileName = "";
 
-        public void Add(BL_LIFETIME_SIGNATURE bl_LIFETIME_SIGNATURE)
+        public bool Add(BL_LIFETIME_SIGNATURE bl_LIFETIME_SIGNATURE)
         {
             try
             {
                 string sql = this.BuildInsertSql(bl_LIFETIME_SIGNATURE);
-                new DBInterface().updateDatabase(sql, this.ConnectionString);
+                return new DBInterface().updateDatabase(sql, this.ConnectionString);
             }
             catch (Exception)
             {
+                return false;
             }
         }
 
@@ -60,8 +61,8 @@ namespace Medical
         {
             try
             {
-                string sql = this.BuildUpdateBlobSql(bl_LIFETIME_SIGNATURE, fieldName, value);
-                return new DBInterface().updateDatabaseSingleBlob(sql, this.ConnectionString, blobData);
+                string sql = this.BuildUpdateBlobSql(bl_LIFETIME_SIGNATURE, fieldName, "@value");
+                return new DBInterface().updateDatabaseSingleBlob(sql, this.ConnectionString, blobData, command => command.Parameters.AddWithValue("@value", value));
             }
             catch (Exception)
             {
@@ -69,14 +70,15 @@ namespace Medical
             }
         }
 
-        public void Remove(string fieldName, string value)
+        public bool Remove(string fieldName, string value)
         {
             try
             {
-                new DBInterface().updateDatabase(this.BuildDeleteSql(fieldName, value), this.ConnectionString);
+                return new DBInterface().Execute(this.BuildDeleteSql(fieldName, "@value"), this.ConnectionString, command => command.Parameters.AddWithValue("@value", value), "updateDatabase");
             }
             catch (Exception)
             {
+                return false;
             }
         }
 
@@ -84,9 +86,9 @@ namespace Medical
         {
             try
             {
-                string sql = this.BuildSelectSql(fieldName, value);
+                string sql = this.BuildSelectSql(fieldName, "@value");
                 DBInterface @interface = new DBInterface();
-                return @interface.retriveDatabase(sql, this.ConnectionString, b.l("TABJAEYARQBUAEkATQBFAF8AUwBJAEcATgBBAFQAVQBSAEUA"));
+                return @interface.Fill(sql, this.ConnectionString, b.l("TABJAEYARQBUAEkATQBFAF8AUwBJAEcATgBBAFQAVQBSAEUA"), command => command.Parameters.AddWithValue("@value", value));
             }
             catch (Exception)
             {
@@ -136,7 +138,7 @@ namespace Medical
         {
             try
             {
-                return (b.l("VQBQAEQAQQBUAEUAIABMAEkARgBFAFQASQBNAEUAXwBTAEkARwBOAEEAVABVAFIARQAgAHMAZQB0ACAAJwBzAFAAQQBUAEkARQBOAFQAXwBJAEQAPQAgACcA") + e.PATIENT_ID + b.l("JwAgACwARgBPAFIATQBfAEEAVABUAEEAQwBIAD0AIAAnAA==") + e.FORM_ATTACH + b.l("JwAgACwARgBJAEwARQBOAEEATQBFAD0AIAAnAA==") + e.fileName + b.l("JwAgAFcASABFAFIARQAgAA==") + fieldName + b.l("PQAnAA==") + value + b.l("JwA="));
+                return (b.l("VQBQAEQAQQBUAEUAIABMAEkARgBFAFQASQBNAEUAXwBTAEkARwBOAEEAVABVAFIARQAgAHMAZQB0ACAAJwBzAFAAQQBUAEkARQBOAFQAXwBJAEQAPQAgACcA") + e.PATIENT_ID + b.l("JwAgACwARgBPAFIATQBfAEEAVABUAEEAQwBIAD0AIAAnAA==") + Escape(e.FORM_ATTACH) + b.l("JwAgACwARgBJAEwARQBOAEEATQBFAD0AIAAnAA==") + Escape(e.fileName) + b.l("JwAgAFcASABFAFIARQAgAA==") + Column(fieldName) + b.l("PQAnAA==") + Escape(value) + b.l("JwA="));
             }
             catch (Exception)
             {
@@ -148,7 +150,7 @@ namespace Medical
         {
             try
             {
-                return (b.l("VQBQAEQAQQBUAEUAIABMAEkARgBFAFQASQBNAEUAXwBTAEkARwBOAEEAVABVAFIARQAgAHMAZQB0ACAARgBPAFIATQBfAEEAVABUAEEAQwBIAD0AIABAAEIARAAgACwARgBJAEwARQBOAEEATQBFACAAPQAgACcA") + e.fileName + b.l("JwAgACAAVwBIAEUAUgBFACAA") + fieldName + b.l("PQA=") + value);
+                return (b.l("VQBQAEQAQQBUAEUAIABMAEkARgBFAFQASQBNAEUAXwBTAEkARwBOAEEAVABVAFIARQAgAHMAZQB0ACAARgBPAFIATQBfAEEAVABUAEEAQwBIAD0AIABAAEIARAAgACwARgBJAEwARQBOAEEATQBFACAAPQAgACcA") + Escape(e.fileName) + b.l("JwAgACAAVwBIAEUAUgBFACAA") + Column(fieldName) + b.l("PQA=") + value);
             }
             catch (Exception)
             {
@@ -160,7 +162,7 @@ namespace Medical
         {
             try
             {
-                return (b.l("RABFAEwARQBUAEUAIABGAFIATwBNACAATABJAEYARQBUAEkATQBFAF8AUwBJAEcATgBBAFQAVQBSAEUAIABXAEgARQBSAEUAIAAgAA==") + fieldName + b.l("PQA=") + value);
+                return (b.l("RABFAEwARQBUAEUAIABGAFIATwBNACAATABJAEYARQBUAEkATQBFAF8AUwBJAEcATgBBAFQAVQBSAEUAIABXAEgARQBSAEUAIAAgAA==") + Column(fieldName) + b.l("PQA=") + value);
             }
             catch (Exception)
             {
@@ -172,7 +174,7 @@ namespace Medical
         {
             try
             {
-                return (b.l("UwBFAEwARQBDAFQAIAAqACAARgBSAE8ATQAgAEwASQBGAEUAVABJAE0ARQBfAFMASQBHAE4AQQBUAFUAUgBFACAAVwBIAEUAUgBFACAAIAA=") + fieldName + b.l("PQA=") + value);
+                return (b.l("UwBFAEwARQBDAFQAIAAqACAARgBSAE8ATQAgAEwASQBGAEUAVABJAE0ARQBfAFMASQBHAE4AQQBUAFUAUgBFACAAVwBIAEUAUgBFACAAIAA=") + Column(fieldName) + b.l("PQA=") + value);
             }
             catch (Exception)
             {
@@ -190,6 +192,19 @@ namespace Medical
             {
                 return null;
             }
+        }
+
+        /// <summary>A field name that is one of the table's columns; any other name is refused.</summary>
+        private static string Column(string fieldName)
+        {
+            if (Array.IndexOf(new[] { SignFormIdField, PatientIdField, FormAttachField, FileNameField, CreationDateField, CreatedByField }, fieldName) < 0)
+                throw new ArgumentException(fieldName);
+            return fieldName;
+        }
+
+        private static string Escape(string value)
+        {
+            return value == null ? null : value.Replace("'", "''");
         }
 
         public bool isFormExist(long patientID)
@@ -234,7 +249,7 @@ namespace Medical
         {
             try
             {
-                return (b.l("VQBQAEQAQQBUAEUAIABMAEkARgBFAFQASQBNAEUAXwBTAEkARwBOAEEAVABVAFIARQAgAHMAZQB0ACAAUABBAFQASQBFAE4AVABfAEkARAA9ACAAJwA=") + e.PATIENT_ID + b.l("JwAgAFcASABFAFIARQAgAA==") + fieldName + b.l("PQAnAA==") + value + b.l("JwA="));
+                return (b.l("VQBQAEQAQQBUAEUAIABMAEkARgBFAFQASQBNAEUAXwBTAEkARwBOAEEAVABVAFIARQAgAHMAZQB0ACAAUABBAFQASQBFAE4AVABfAEkARAA9ACAAJwA=") + e.PATIENT_ID + b.l("JwAgAFcASABFAFIARQAgAA==") + Column(fieldName) + b.l("PQAnAA==") + Escape(value) + b.l("JwA="));
             }
             catch
             {

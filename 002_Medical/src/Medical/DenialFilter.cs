@@ -53,8 +53,8 @@ namespace Medical
         protected override void OnPaint(PaintEventArgs e)
         {
             Graphics g = e.Graphics;
-            System.Drawing.Drawing2D.LinearGradientBrush brush = new System.Drawing.Drawing2D.LinearGradientBrush(new Point(0, 0), new Point(this.Width, 0), System.Drawing.SystemColors.MenuBar, Color.White);
-            g.FillRectangle(brush, this.ClientRectangle);
+            using (System.Drawing.Drawing2D.LinearGradientBrush brush = new System.Drawing.Drawing2D.LinearGradientBrush(new Point(0, 0), new Point(this.Width, 0), System.Drawing.SystemColors.MenuBar, Color.White))
+                g.FillRectangle(brush, this.ClientRectangle);
         }
 
 
@@ -121,7 +121,7 @@ namespace Medical
                 ToDate = dtpTo.Value.ToString(b.l("eQB5AHkAeQBNAE0AZABkAA=="));
                 if (cmbPatient.Text.Trim() != b.l("")) 
                 {
-                    PatientID = Convert.ToInt64(patientIds[cmbPatient.SelectedIndex - 2]);
+                    PatientID = Convert.ToInt64(patientIds[cmbPatient.FindStringExact(cmbPatient.Text.Trim()) - 2]);
                 }
                 else
                     PatientID = 0;
@@ -179,7 +179,8 @@ namespace Medical
                             }
 
                         }
-                cmbPatient.SelectedIndex = 0;
+                if (cmbPatient.Items.Count > 0)
+                    cmbPatient.SelectedIndex = 0;
 
             }
             catch (Exception ee)

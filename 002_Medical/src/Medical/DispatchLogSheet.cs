@@ -30,8 +30,8 @@ namespace Medical
         protected override void OnPaint(PaintEventArgs e)
         {
             Graphics graphics = e.Graphics;
-            LinearGradientBrush brush = new LinearGradientBrush(new Point(0, 0), new Point(this.Width, 0), SystemColors.MenuBar, Color.White);
-            graphics.FillRectangle(brush, this.ClientRectangle);
+            using (LinearGradientBrush brush = new LinearGradientBrush(new Point(0, 0), new Point(this.Width, 0), SystemColors.MenuBar, Color.White))
+                graphics.FillRectangle(brush, this.ClientRectangle);
         }
 
         private void LoadPatients()
@@ -98,7 +98,7 @@ namespace Medical
                 {
                     if (this.cmbPatient.Text.Trim() != b.l(""))
                     {
-                        int index = this.cmbPatient.SelectedIndex - 2;
+                        int index = this.cmbPatient.FindStringExact(this.cmbPatient.Text.Trim()) - 2;
                         this.PatientID = Convert.ToInt64(this.patientIds[index]);
                     }
                     this.isSelected = true;
@@ -111,6 +111,7 @@ namespace Medical
                 string errorMethod = b.l("RABpAHMAcABhAHQAYwBoAEwAbwBnAFMAaABlAGUAdAA=");
                 string errorType = b.l("");
                 ErrorLogger.addNewLogEntry(errorClass, errorMethod, errorType, ex.Message);
+                MessageBox.Show(b.l("UABsAGUAYQBzAGUAIABzAGUAbABlAGMAdAAgAHAAYQB0AGkAZQBuAHQAIABmAHIAbwBtACAAdABoAGUAIABsAGkAcwB0AC4A"), this.session.MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 

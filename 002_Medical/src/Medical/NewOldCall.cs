@@ -159,7 +159,8 @@ namespace Medical
             if (mode == oldCallType.editOldCall)
             {
                 updateCall();
-                Close();
+                if (isEdited)
+                    Close();
             }
             else if (addCall())
             {
@@ -295,9 +296,13 @@ namespace Medical
                                                     }
                                                     else
                                                     {
-                                                        long beginningMiles = System.Convert.ToInt64(txtBeginningMiles.Text);
-                                                        long endingMiles = System.Convert.ToInt64(txtEndingMiles.Text);
-                                                        if (beginningMiles > endingMiles)
+                                                        long beginningMiles, endingMiles;
+                                                        if (!long.TryParse(txtBeginningMiles.Text, out beginningMiles) || !long.TryParse(txtEndingMiles.Text, out endingMiles))
+                                                        {
+                                                            MessageBox.Show("Beginning and ending miles must be whole numbers.", session.MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                                            result = false;
+                                                        }
+                                                        else if (beginningMiles > endingMiles)
                                                         {
                                                             MessageBox.Show(b.l("RQBuAGQAaQBuAGcAIABtAGkAbABlAHMAIABjAGEAbgAgAG4AZQB2AGUAcgAgAGIAZQAgAGwAZQBzAHMAIAB0AGgAYQBuACAAYgBlAGcAaQBuAG4AaQBuAGcAIABtAGkAbABlAHMA"), session.MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                                             result = false;
@@ -388,6 +393,7 @@ namespace Medical
             }
             catch
             {
+                MessageBox.Show(b.l("RgBhAGkAbABlAGQAIAB0AG8AIABhAGQAZAAgAG4AZQB3ACAAcgBlAGMAbwByAGQALgA="), session.MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
         }
@@ -455,6 +461,7 @@ namespace Medical
             }
             catch
             {
+                MessageBox.Show(b.l("RgBhAGkAbABlAGQAIAB0AG8AIAB1AHAAZABhAHQAZQAgAHQAaABlACAAcgBlAGMAbwByAGQA"), session.MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
         }
@@ -478,7 +485,7 @@ namespace Medical
                     long beginning = System.Convert.ToInt64(txtBeginningMiles.Text.Trim());
                     long ending = System.Convert.ToInt64(txtEndingMiles.Text.Trim());
                     long total = ending - beginning;
-                    if (total > 0L)
+                    if (total >= 0L)
                     {
                         txtTotalMiles.Text = total.ToString();
                     }

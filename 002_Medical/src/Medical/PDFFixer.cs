@@ -5,6 +5,7 @@ namespace Medical {
             int pageCount = reader.NumberOfPages;
             // Returns before the destination file is created.
             if (pageCount < 2) {
+                reader.Close();
                 return false;
             }
             iTextSharp.text.Document document = new iTextSharp.text.Document(reader.GetPageSizeWithRotation(1));
@@ -36,6 +37,7 @@ namespace Medical {
                 }
             }
             document.Close();
+            reader.Close();
             return true;
         }
     }

@@ -52,6 +52,7 @@ namespace Medical
 		public void printRunReport(string patientID, string runID, string printerName, int copies) 
 		{ 
 			DataTable dt = new DataTable(); 
+			SqlConnection connection = null; 
  
 			try 
 			{ 
@@ -64,7 +65,7 @@ namespace Medical
 				string ownername = enc.decode("UgBVAE4AXwBSAEUAUABPAFIAVAA="); 
  
 				dt = new DataTable(enc.decode("UgBFAFAATwBSAFQA")); 
-				SqlConnection connection = new SqlConnection(connectionString); 
+				connection = new SqlConnection(connectionString); 
 				connection.Open(); 
 				SqlConnection sqlConnection1 = connection; 
 				string[] restrictions = new string[3]; 
@@ -259,8 +260,8 @@ namespace Medical
 								if(fileName!=null && File.Exists(fileName)) 
 								{ 
 									FileStream fs = new FileStream(Path.GetTempPath() + enc.decode("XABkAHMAMQAwADIANQAuAGoAcABnAA=="),FileMode.Create); 
-									Image im = System.Drawing.Image.FromFile(fileName); 
-									im.Save(fs,System.Drawing.Imaging.ImageFormat.Jpeg); 
+									using(Image im = System.Drawing.Image.FromFile(fileName)) 
+										im.Save(fs,System.Drawing.Imaging.ImageFormat.Jpeg); 
 									fs.Seek(0,System.IO.SeekOrigin.Begin); 
 									BinaryReader binReader = new BinaryReader(fs); 
 									data = binReader.ReadBytes((int)fs.Length); 
@@ -286,8 +287,8 @@ namespace Medical
 								if(fileName!=null && File.Exists(fileName)) 
 								{ 
 									FileStream fs = new FileStream(Path.GetTempPath() + enc.decode("XABtAHMANQAyADAAMQAuAGoAcABnAA=="),FileMode.Create); 
-									Image im = System.Drawing.Image.FromFile(fileName); 
-									im.Save(fs,System.Drawing.Imaging.ImageFormat.Jpeg); 
+									using(Image im = System.Drawing.Image.FromFile(fileName)) 
+										im.Save(fs,System.Drawing.Imaging.ImageFormat.Jpeg); 
 									fs.Seek(0,System.IO.SeekOrigin.Begin); 
 									BinaryReader binReader = new BinaryReader(fs); 
 									data = binReader.ReadBytes((int)fs.Length); 
@@ -313,8 +314,8 @@ namespace Medical
 								if(fileName!=null && File.Exists(fileName)) 
 								{ 
 									FileStream fs = new FileStream(Path.GetTempPath() + enc.decode("XAByAHMANQA0ADAAMQAuAGoAcABnAA=="),FileMode.Create); 
-									Image im = System.Drawing.Image.FromFile(fileName); 
-									im.Save(fs,System.Drawing.Imaging.ImageFormat.Jpeg); 
+									using(Image im = System.Drawing.Image.FromFile(fileName)) 
+										im.Save(fs,System.Drawing.Imaging.ImageFormat.Jpeg); 
 									fs.Seek(0,System.IO.SeekOrigin.Begin); 
 									BinaryReader binReader = new BinaryReader(fs); 
 									data = binReader.ReadBytes((int)fs.Length); 
@@ -340,8 +341,8 @@ namespace Medical
 								if(fileName!=null && File.Exists(fileName)) 
 								{ 
 									FileStream fs = new FileStream(Path.GetTempPath() + enc.decode("XABhAHMAMAAwADAAMQAuAGoAcABnAA=="),FileMode.Create); 
-									Image im = System.Drawing.Image.FromFile(fileName); 
-									im.Save(fs,System.Drawing.Imaging.ImageFormat.Jpeg); 
+									using(Image im = System.Drawing.Image.FromFile(fileName)) 
+										im.Save(fs,System.Drawing.Imaging.ImageFormat.Jpeg); 
 									fs.Seek(0,System.IO.SeekOrigin.Begin); 
 									BinaryReader binReader = new BinaryReader(fs); 
 									data = binReader.ReadBytes((int)fs.Length); 
@@ -418,6 +419,11 @@ namespace Medical
 			catch(Exception exc) 
 			{ 
 				ErrorLogger.addNewLogEntry(enc.decode("TQBlAGQAaQBjAGEAbAA="),enc.decode("UgBlAHAAbwByAHQAVgBpAGUAdwBlAHIA"), enc.decode("QwByAGUAYQB0AGUAUgB1AG4AUgBlAHAAbwByAHQA"), exc.Message); 
+			} 
+			finally 
+			{ 
+				if(connection != null) 
+					connection.Close(); 
 			} 
 		} 
 	} 

@@ -14,7 +14,8 @@ namespace BusinessEntities.Inquiry
         {
             string query = b.l("UwBFAEwARQBDAFQAIABQAEEAVABJAEUATgBUAF8ASQBEACAARgBSAE8ATQAgAFAAQQBUAEkARQBOAFQAXwBJAE4AUwBVAFIAQQBOAEMARQBJAE4ARgBPACAAVwBIAEUAUgBFACAAUABSAEkAXwBJAE4AUwBVAFIAQQBOAEMARQAgAD0AIAAnAA==") + Escape(insurance) + b.l("JwA=");
             global::Medical.DBInterface db = new global::Medical.DBInterface();
-            return db.retriveDatabase(query, this.ConnectionString, b.l("UABBAFQASQBFAE4AVABfAEkATgBTAFUAUgBBAE4AQwBFAEkATgBGAE8A")).Tables[0];
+            DataSet plans = db.retriveDatabase(query, this.ConnectionString, b.l("UABBAFQASQBFAE4AVABfAEkATgBTAFUAUgBBAE4AQwBFAEkATgBGAE8A"));
+            return plans == null ? null : plans.Tables[0];
         }
         public result CheckPlanExistence(long patientId)
         {

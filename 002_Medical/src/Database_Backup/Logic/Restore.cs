@@ -49,7 +49,7 @@ namespace Database_Backup.Logic
 
                 #region For Windows Authentication
                 string machineName = System.Environment.MachineName;
-                SqlConnection sqlConnection1 = new SqlConnection(StringDecoder.Decode("RABhAHQAYQAgAFMAbwB1AHIAYwBlAD0A") + machineName + StringDecoder.Decode("XABTAFEATABFAFgAUABSAEUAUwBTADsAIABJAG4AdABlAGcAcgBhAHQAZQBkACAAUwBlAGMAdQByAGkAdAB5AD0AVAByAHUAZQA7AA=="));
+                SqlConnection sqlConnection1 = new SqlConnection(new SqlConnectionStringBuilder(StringDecoder.Decode("RABhAHQAYQAgAFMAbwB1AHIAYwBlAD0A") + machineName + StringDecoder.Decode("XABTAFEATABFAFgAUABSAEUAUwBTADsAIABJAG4AdABlAGcAcgBhAHQAZQBkACAAUwBlAGMAdQByAGkAdAB5AD0AVAByAHUAZQA7AA==")) { DataSource = serverName }.ConnectionString);
                 ServerConnection svrConnection = new ServerConnection(sqlConnection1);
                 #endregion
 
@@ -73,8 +73,9 @@ namespace Database_Backup.Logic
                 sqlServer.Refresh();
                 return true;
             }
-            catch
+            catch (Exception ex)
             {
+                Medical.ErrorLogger.addNewLogEntry("Restore", "RestoreDatabase", ex.GetType().Name, ex.Message);
                 return false;
             }
         }
