@@ -186,7 +186,7 @@ namespace Medical.Tests
         }
 
         [Fact]
-        public void ARunReportWithoutTheRightIsRefusedWithItsMessage()
+        public void AReportWithoutItsTabsRightIsRefusedWithItsMessage()
         {
             MainForm main = TestSupport.SignIn();
             long call = Call(main, 0, 2);
@@ -198,11 +198,20 @@ namespace Medical.Tests
                 Session.Calls_Not_Paid = false;
                 string message = TestSupport.AnswerMessageBoxes(() => Control<Button>(form, "sHvQjyrSjt").PerformClick()).Single();
                 Assert.NotEqual("", message);
+
+                // the denial report of the process-denial tab asks for that tab's right
+                ShowTab(form, 5, false);
+                Session.Calls_ProcessDenial = false;
+                bool filterShown = false;
+                string refused = TestSupport.InDialog<DenialFilter>(() => Control<Button>(form, "l64QXPURc6").PerformClick(), filter => filterShown = true).Single();
+                Assert.NotEqual("", refused);
+                Assert.False(filterShown);
                 Assert.Empty(main.MdiChildren.OfType<ReportViewer>());
             }
             finally
             {
                 Session.Calls_Not_Paid = true;
+                Session.Calls_ProcessDenial = true;
                 main.Close();
             }
         }
