@@ -181,7 +181,7 @@ namespace AdminSettings
             }
             catch
             {
-                MessageBox.Show("The record could not be saved.", session.MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ShowNotSaved();
             }
         }
 
@@ -427,14 +427,14 @@ namespace AdminSettings
                                 btn_clclctnSave.Text = b.l("UwBhAHYAZQA=");
                             }
                             else
-                                MessageBox.Show("The record could not be saved.", session.MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                ShowNotSaved();
                         }
                     }
                 }
             }
             catch
             {
-                MessageBox.Show("The record could not be saved.", session.MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ShowNotSaved();
             }
         }
 

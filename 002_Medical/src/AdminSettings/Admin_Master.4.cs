@@ -212,6 +212,12 @@ namespace AdminSettings
             MessageBox.Show(added ? b.l("SQBuAGYAbwByAG0AYQB0AGkAbwBuACAAYQBkAGQAZQBkACAAcwB1AGMAYwBlAHMAcwBmAHUAbABsAHkALgA=") : b.l("SQBuAGYAbwByAG0AYQB0AGkAbwBuACAAdQBwAGQAYQB0AGUAZAAgAHMAdQBjAGMAZQBzAHMAZgB1AGwAbAB5AC4A"), session.MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
+        /// <summary>The message of a record that could not be saved.</summary>
+        private void ShowNotSaved()
+        {
+            MessageBox.Show("The record could not be saved.", session.MsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
         private void OnInsuranceSave(object sender, EventArgs e)
         {
             try
